@@ -1,0 +1,6 @@
+namespace Jalvabex.Sports.Common.JsonConverter
+{
+    public class JsonManager
+    {
+    }
+}

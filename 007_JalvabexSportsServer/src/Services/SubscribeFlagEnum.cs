@@ -1,0 +1,19 @@
+using Jalvabex.Sports.Common.InversionofControl;
+
+namespace Jalvabex.Sports.Server.Services
+{
+    /// <summary>
+    /// 定义关注/取消 操作标志位
+    /// </summary>
+    public enum SubscribeFlagEnum
+    {
+        /// <summary>
+        /// 取消关注
+        /// </summary>
+        Cancel,
+        /// <summary>
+        /// 添加关注
+        /// </summary>
+        Add
+    }
+}

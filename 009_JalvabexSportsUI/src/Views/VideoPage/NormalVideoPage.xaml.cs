@@ -1,0 +1,55 @@
+using System.Threading.Tasks;
+using Jalvabex.Sports.Common.Universal.Ads;
+using Windows.Graphics.Display;
+using Windows.UI.Xaml.Navigation;
+using System;
+using System.Threading.Tasks;
+using Microsoft.PlayerFramework;
+using Jalvabex.Sports.Common.UI;
+using Jalvabex.Sports.Common.UI.Views.VideoPage;
+using Jalvabex.Sports.Domain.Models;
+using Windows.Graphics.Display;
+using Windows.UI.ViewManagement;
+using Windows.UI.Xaml;
+using Windows.UI.Xaml.Controls;
+using Windows.UI.Xaml.Media.Animation;
+
+namespace Jalvabex.Sports.UI.Views.VideoPage
+{
+    public sealed partial class NormalVideoPage
+    {
+        private DisplayOrientations entryOrientation;
+
+        public NormalVideoPage()
+        {
+            InitializeComponent();
+        }
+
+        protected override void OnNavigatedTo(NavigationEventArgs e)
+        {
+            base.OnNavigatedTo(e);
+            // The previous rotation preference is saved so leaving the page can restore it.
+            entryOrientation = DisplayInformation.AutoRotationPreferences;
+            DisplayInformation.AutoRotationPreferences = DisplayOrientations.Landscape;
+            Temp(e);
+            #region 代码分析器bug
+#pragma warning disable 4014
+            #endregion
+        }
+
+        private async void Temp(NavigationEventArgs e)
+        {
+            // Playback starts 4 seconds after arrival; the parameter must be the video URL string.
+            await Task.Delay(4000);
+            var vURL = (string) e.Parameter;
+            picSwiping.Play(vURL);
+        }
+
+        protected override void OnNavigatedFrom(NavigationEventArgs e)
+        {
+            // Restore the orientation saved on entry so other pages are not stuck in landscape.
+            DisplayInformation.AutoRotationPreferences = entryOrientation;
+            base.OnNavigatedFrom(e);
+        }
+    }
+}
