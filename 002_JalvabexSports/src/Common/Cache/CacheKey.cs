@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Jalvabex.Sports.Common.ClassExtend;
 
 namespace Jalvabex.Sports.Common.Cache
 {

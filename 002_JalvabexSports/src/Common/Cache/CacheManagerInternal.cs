@@ -82,7 +82,7 @@ namespace Jalvabex.Sports.Common.Cache
 
                 if (cacheParam == null && param == null)
                 {
-                    return true;
+                    // No parameters on either side: the keys below decide.
                 }
                 else if (param == null)
                 {

@@ -48,7 +48,7 @@ namespace Jalvabex.Sports.Common.InversionofControl
         /// </summary>
         static T  CreateInstance()
         {
-            IEnumerable<Attribute> customAttributes=typeof(T).GetTypeInfo().GetCustomAttributes(false);
+            IEnumerable<Attribute> customAttributes=typeof(T).GetTypeInfo().GetCustomAttributes(false).Cast<Attribute>();
             var resolveAttribute= customAttributes.SingleOrDefault(c => c is ResolveAttribute) as ResolveAttribute;
             if (resolveAttribute == null)
             {

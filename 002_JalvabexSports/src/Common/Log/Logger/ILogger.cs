@@ -1,0 +1,11 @@
+using System;
+
+namespace Jalvabex.Sports.Common.Log.Logger
+{
+    interface ILogger
+    {
+        void Log(string message);
+
+        void Log(Exception exception);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Jalvabex.Sports.Common.Log.Writer
+{
+    interface IWriter
+    {
+        void Write(string message);
+    }
+}
