@@ -5,15 +5,6 @@ using System;
 namespace Jalvabex.Sports.Domain.Match
 {
     /// <summary>
-    /// Kind of live coverage, derived from which URL a match has.
-    /// </summary>
-    public enum LiveType
-    {
-        Video,
-        Pic,
-        Text
-    }
-    /// <summary>
     /// 比赛信息类
     /// </summary>
     public class MatchInfoModel : NotifyBaseModel

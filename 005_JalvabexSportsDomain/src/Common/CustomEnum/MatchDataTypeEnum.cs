@@ -8,6 +8,7 @@ namespace Jalvabex.Sports.Domain.Common.CustomEnum
         NBA,
         CBA,
         FOOTBALL,
+        Football = FOOTBALL,
         TENNIS,
         BILLIARD,
         VTBN,

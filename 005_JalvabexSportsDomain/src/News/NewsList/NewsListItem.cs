@@ -1,8 +1,5 @@
 using Jalvabex.Sports.Domain.News.Details;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
-using Windows.UI.Xaml.Media.Imaging;
 
 namespace Jalvabex.Sports.Domain.News.NewsList
 {
