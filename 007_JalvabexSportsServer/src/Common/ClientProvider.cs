@@ -5,12 +5,8 @@ using Jalvabex.Sports.Server.Common.RequestModel;
 using Jalvabex.Sports.Server.Common.Jalvabex.CustomExceptions;
 using System;
 using System.IO;
-using System.Net.Http;
-using System.Net.Http.Headers;
 using Windows.UI.Xaml.Media;
-using Windows.UI.Xaml.Media.Imaging;
 using System.Threading.Tasks;
-using Newtonsoft.Json;
 
 namespace Jalvabex.Sports.Server.Common
 {
@@ -27,9 +23,9 @@ namespace Jalvabex.Sports.Server.Common
         private static IClient instance;
         /// <summary>
         /// Must run before any other member is used. Calling it again replaces the client, and
-        /// callers that run later use the new one.
+        /// callers that run later use the new one. The background task has no image downloader.
         /// </summary>
-        public static void init(IImageDownloader initImageDownloader)
+        public static void init(IImageDownloader initImageDownloader = null)
         {
             instance = new ClientImp(new CommonClientFactory(), new ServerVerifyImp(), initImageDownloader);
         }

@@ -14,6 +14,7 @@ namespace Jalvabex.Sports.Server.Services
         /// <summary>
         /// 添加关注
         /// </summary>
-        Add
+        Add,
+        Subscribed = Add
     }
 }

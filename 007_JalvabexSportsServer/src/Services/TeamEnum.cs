@@ -3,9 +3,14 @@ namespace Jalvabex.Sports.Server.Services
     public enum TeamEnum
     {
         /// <summary>
-        /// The name is kept as written because members are often sent by name.
+        /// The vote goes out as "host" or "visit" (MatchRestServices.VoteTeam); the other names
+        /// are aliases of those two.
         /// </summary>
         host,
-        visit
+        visit,
+        Team0 = host,
+        Team1 = visit,
+        one = host,
+        two = visit
     }
 }

@@ -1,9 +1,9 @@
 using Jalvabex.Sports.Common.InversionofControl;
-using Jalvabex.Sports.Server.Common.CustomExceptions.Imp;
+using Jalvabex.Sports.Server.Common.Jalvabex.CustomExceptions;
 
 namespace Jalvabex.Sports.Server.Common.CustomExceptions
 {
-    [ResolveAttribute(typeof (VerifyerBase))]
+    [ResolveAttribute(typeof (ServerVerifyImp))]
     public interface IJsonVerifyer
     {
         /// <summary>

@@ -58,7 +58,7 @@ namespace Jalvabex.Sports.Server.Common.Imp
             // Checked only after a cache miss, so cached replies are returned while offline.
             NetworkHelper.EnsureNetworkAvailable();      
             T result;
-            if (request.Type == HttpMethod.Get)
+            if (request.Type == RestRequestType.Get)
             {
                 result = await this.GetMessage<T>(request.Url, request.ParamDic, request.IsGzip, request.IsVerify, request.IsCache);
             }
@@ -212,7 +212,7 @@ namespace Jalvabex.Sports.Server.Common.Imp
                 // ends with "&" (or with "?" when there are no parameters).
                 parameters += item.Key + "=" + item.Value.ToString() + "&";
             }
-            if (parameters.EndsWith("?"))
+            if (url.EndsWith("?"))
             {
                 throw new ArgumentException("有参Get url末尾不需加问号");
             }

@@ -1,3 +1,6 @@
+using System.Threading.Tasks;
+using Jalvabex.Sports.Domain.Login;
+
 namespace Jalvabex.Sports.Server.Services.Settings
 {
     /// <summary>
@@ -6,8 +9,13 @@ namespace Jalvabex.Sports.Server.Services.Settings
     public interface ILoginRestServices
     {
         /// <summary>
-        /// Login returns void and is not a Task, unlike the other services.
+        /// Null when the user name or password is refused.
         /// </summary>
-        void Login();
+        Task<LoginResult> Login(string user, string password);
+
+        /// <summary>
+        /// The profile of a logged-in user; it carries the access token it was asked with.
+        /// </summary>
+        Task<UserInfo> LoadUserInfo(string userId, string accessToken);
     }
 }

@@ -73,7 +73,7 @@ namespace Jalvabex.Sports.UI.WorkerServices.Initializers
     public class JsonResponse<T>
     {
         [Newtonsoft.Json.JsonProperty("status")]
-        public Status Status { get; set; }
+        public global::Jalvabex.Sports.Server.DTO.Status Status { get; set; }
 
         [Newtonsoft.Json.JsonProperty("data")]
         public T Data { get; set; }

@@ -1,3 +1,5 @@
+using Jalvabex.Sports.Server.Common.CustomExceptions;
+
 namespace Jalvabex.Sports.Server.Common.Jalvabex.CustomExceptions
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using Jalvabex.Sports.Server.DTO.Match.Info.Event;
 using Newtonsoft.Json;
 using Jalvabex.Sports.Server.DTO;
 

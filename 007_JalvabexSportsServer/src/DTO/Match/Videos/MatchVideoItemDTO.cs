@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Jalvabex.Sports.Server.DTO;
-using Jalvabex.Sports.Server.DTO.Match.Info.Event;
 
 namespace Jalvabex.Sports.Server.DTO.Match.Videos
 {

@@ -12,7 +12,6 @@ using Jalvabex.Sports.Server.DTO.Match.Data.Match.Basketball.PlayerStatistics;
 
 using Jalvabex.Sports.Server.DTO.Match.Data.Team;
 using Jalvabex.Sports.Server.DTO.Match.Data.Match.Other.MatchStatistics;
-using Jalvabex.Sports.Server.Services.Match.IF;
 using Jalvabex.Sports.Server.Common;
 using Jalvabex.Sports.Server.Common.RequestModel;
 

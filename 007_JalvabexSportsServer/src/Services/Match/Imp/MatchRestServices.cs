@@ -63,11 +63,11 @@ namespace Jalvabex.Sports.Server.Services.Match.Imp
             {
                 dict.Add("begin", beginDate);
             }
-            // toNull means no direction at all; any other value is sent as its enum member name,
-            // not its number.
-            if (direct != HotMatchLoadDirect.toNull)
+            // The server knows two directions, topre and tofull; toNull and Full send none.
+            var wireDirect = WireDirect(direct);
+            if (wireDirect != null)
             {
-                dict.Add("direct", direct.ToString());
+                dict.Add("direct", wireDirect);
             }
 
             // Caching is turned off so each paging call fetches fresh data instead of reusing an
@@ -90,6 +90,23 @@ namespace Jalvabex.Sports.Server.Services.Match.Imp
             return rsp.Result;
         }
 
+
+        private static string WireDirect(HotMatchLoadDirect direct)
+        {
+            switch (direct)
+            {
+                case HotMatchLoadDirect.topre:
+                case HotMatchLoadDirect.Pass:
+                case HotMatchLoadDirect.toBefore:
+                    return "topre";
+                case HotMatchLoadDirect.tofull:
+                case HotMatchLoadDirect.Future:
+                case HotMatchLoadDirect.GetNext:
+                    return "tofull";
+                default:
+                    return null;
+            }
+        }
 
         public async Task<MatchDateResultDTO> LoadMatchsDate(string beginDate, string endDate)
         {
@@ -168,9 +185,11 @@ namespace Jalvabex.Sports.Server.Services.Match.Imp
         {
             dict.Add("app_key", StringConstant.AppKey);
             dict.Add("len", pageSize.ToString());
-            // lastNewsTime is added even when null, unlike "begin" in LoadMatch, so the key is
-            // always present.
-            dict.Add("pub_time", lastNewsTime);
+            // The first page has no time yet: like "begin" in LoadMatch, a null time is left out.
+            if (lastNewsTime != null)
+            {
+                dict.Add("pub_time", lastNewsTime);
+            }
             dict.Add("news_type", "2%2C3");
             dict.Add("level", "2%2C3&");
             dict.Add("zt", "1");
@@ -217,9 +236,8 @@ namespace Jalvabex.Sports.Server.Services.Match.Imp
             var dict = new Dictionary<string, object>();
             dict.Add("app_key", StringConstant.AppKey);
             dict.Add("match_id", matchId);
-            // The vote is sent as the TeamEnum member name, so renaming an enum member changes the
-            // value sent.
-            dict.Add("vote", team.ToString());
+            // TeamEnum has aliases, so the wire name is spelled out rather than taken from ToString.
+            dict.Add("vote", team == TeamEnum.host ? "host" : "visit");
 
             RestRequest request = new RestRequest()
             {
@@ -251,15 +269,15 @@ namespace Jalvabex.Sports.Server.Services.Match.Imp
             dict.Add("appid", "201");
             dict.Add("device_type", "3");
 
-            // Only the Match type sends the given id; every other type takes the else branch.
+            // A match is sent by its id; a team by its id and league.
             if (type == SubscribeTypeEnum.Match)
             {
                 dict.Add("match_id", id);
             }
             else
             {
-                dict.Add("team_id", "162");
-                dict.Add("league_type", "15");
+                dict.Add("team_id", id);
+                dict.Add("league_type", leagueType ?? string.Empty);
             }
 
             RestRequest request = new RestRequest()

@@ -5,7 +5,6 @@ using Jalvabex.Sports.Server.Common.RequestModel;
 using Jalvabex.Sports.Server.DTO;
 using Jalvabex.Sports.Server.DTO.Event.Info;
 using System.Threading.Tasks;
-using Jalvabex.Sports.Server.Core;
 using Jalvabex.Sports.Server.DTO.Event.InfoNew;
 using Jalvabex.Sports.Server.DTO.Event.News;
 

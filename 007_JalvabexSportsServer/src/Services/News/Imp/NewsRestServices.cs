@@ -1,5 +1,3 @@
-using System.Collections ;
-
 namespace Jalvabex.Sports.Server.Services.News.Imp
 {
     using System;
@@ -8,7 +6,6 @@ namespace Jalvabex.Sports.Server.Services.News.Imp
     using System.Threading.Tasks;
     using Jalvabex.Sports.Server.Common;
     using Jalvabex.Sports.Server.Common.RequestModel;
-    using Jalvabex.Sports.Server.Constants;
     using Jalvabex.Sports.Server.DTO;
     using Jalvabex.Sports.Server.DTO.News.Details;
     using Jalvabex.Sports.Server.DTO.News.Pics;

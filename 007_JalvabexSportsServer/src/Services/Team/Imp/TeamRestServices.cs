@@ -1,3 +1,4 @@
+using Jalvabex.Sports.Domain.Common;
 using Jalvabex.Sports.Server.Common;
 using Jalvabex.Sports.Server.Common.RequestModel;
 using Jalvabex.Sports.Server.DTO;
@@ -60,7 +61,7 @@ namespace Jalvabex.Sports.Server.Services.Team.Imp
             {
                 {"app_key", StringConstant.AppKey},
                 {"teamid", teamId},
-                {"deviceid", teamId },
+                {"deviceid", CustomCache.TOKEN },
                 {"uid", "微博登录uid"},
                 {"token", "微博accesstoken"}
             };
