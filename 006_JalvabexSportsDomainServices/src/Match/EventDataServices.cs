@@ -12,7 +12,6 @@ using Jalvabex.Sports.Server.DTO.Match.Data.Event.Team.CBA;
 using Jalvabex.Sports.Server.DTO.Match.Data.Event.Team.NBA;
 using Jalvabex.Sports.Server.DTO.Match.Data.Event.Team.Football;
 using Jalvabex.Sports.Server.Services.MatchData;
-using Jalvabex.Sports.Storage.DB.Match.Entity;
 
 namespace Jalvabex.Sports.Domain.Services.Match
 {

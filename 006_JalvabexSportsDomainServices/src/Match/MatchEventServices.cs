@@ -30,7 +30,7 @@ namespace Jalvabex.Sports.Domain.Services.Match
             }
             // Walking backwards lets Remove shrink the list without shifting entries still to be
             // checked.
-            for (int i = eventNewList.Count - 1; i > 0; i--)
+            for (int i = eventNewList.Count - 1; i >= 0; i--)
             {
                 // Entries are matched on EventId alone, so a listing in either catalogue counts
                 // regardless of name or logo.

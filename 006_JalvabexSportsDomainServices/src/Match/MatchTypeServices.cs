@@ -7,34 +7,34 @@ namespace Jalvabex.Sports.Domain.Services.Match
         /// <summary>
         /// 获取赛事类型：liveMode是最上级判断字段
         /// </summary>
-        public MatchDataTypeEnum GetMatchType(string liveMode, string despline)
+        public MatchLiveModeEnum GetMatchType(string liveMode, string despline)
         {
             switch (liveMode)
             {
                 case "1":
                 case "9":
-                    return MatchDataTypeEnum.MatchLive;
+                    return MatchLiveModeEnum.MatchLive;
                 case "10":
-                    return MatchDataTypeEnum.MatchSports;
+                    return MatchLiveModeEnum.MatchSports;
                 case "2":
-                    return MatchDataTypeEnum.MatchReal;
+                    return MatchLiveModeEnum.MatchReal;
 
                 // Mode "4" depends on the discipline: basketball shows as MatchReal, anything else
                 // as a text timeline.
                 case "4":
                     if (despline == "basketball")
                     {
-                        return MatchDataTypeEnum.MatchReal;
+                        return MatchLiveModeEnum.MatchReal;
                     }
-                    return MatchDataTypeEnum.MatchTextTImeline;
+                    return MatchLiveModeEnum.MatchTextTImeline;
                 case "8":
-                    return MatchDataTypeEnum.MatchVideo;
+                    return MatchLiveModeEnum.MatchVideo;
                 case "7":
-                    return MatchDataTypeEnum.MatchTextOnly;
+                    return MatchLiveModeEnum.MatchTextOnly;
                 case "6":
-                    return MatchDataTypeEnum.MatchChat;
+                    return MatchLiveModeEnum.MatchChat;
                 default:
-                    return MatchDataTypeEnum.MatchLive;
+                    return MatchLiveModeEnum.MatchLive;
             }
         }
     }

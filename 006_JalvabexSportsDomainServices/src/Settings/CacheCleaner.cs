@@ -1,4 +1,4 @@
-using Jalvabex.Sports.Server.Common.ClientProvider;
+using static Jalvabex.Sports.Server.Common.ClientProvider;
 
 namespace Jalvabex.Sports.Domain.Services.Settings
 {

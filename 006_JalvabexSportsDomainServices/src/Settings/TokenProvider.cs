@@ -1,7 +1,6 @@
 using Jalvabex.Sports.Domain.Common;
 using Jalvabex.Sports.Domain.Settings;
 using Jalvabex.Sports.Storage.Common;
-using Jalvabex.Sports.Storage.Services.Provider;
 using System;
 using System.Threading.Tasks;
 

@@ -1,17 +1,15 @@
 using Jalvabex.Sports.Domain.Common.CustomEnum;
-using Jalvabex.Sports.Domain.Match.Data;
 using Jalvabex.Sports.Domain.Settings;
-using Jalvabex.Sports.Domain.Settings.FocusAbout;
 using System;
-using Match = Jalvabex.Sports.Domain.Match;
+using Jalvabex.Sports.Domain.Match;
 
 namespace Jalvabex.Sports.Domain.Services.Share
 {
     public class MatchShareService:ShareService
     {
-        protected Match.MatchInfoModel match;
+        protected MatchInfoModel match;
 
-        public virtual void Init(Match.MatchInfoModel match)
+        public virtual void Init(MatchInfoModel match)
         {
             this.match = match;
         }
@@ -25,7 +23,7 @@ namespace Jalvabex.Sports.Domain.Services.Share
         /// Picks the subclass from the match status; Init must run before GenerateShareText because
         /// subclasses read the match field.
         /// </summary>
-        public static MatchShareService CreateMatchShareService(Match.MatchInfoModel match)
+        public static MatchShareService CreateMatchShareService(MatchInfoModel match)
         {
             MatchShareService shareService=null;
             if (match.StatusEnum==MatchStatusEnum.Currenting)
@@ -94,8 +92,7 @@ namespace Jalvabex.Sports.Domain.Services.Share
             {
                 panText = match.TeamOneName + " VS " + match.TeamTwoName;
             }
-            // The date and time are a fixed literal and do not come from the match.
-            var shareText = "2015-03-14 07：30 " + match.LiveTypeText + "#" + match.LeagueType + match.Round + "#" + panText + "：" + match.LiveUrl + text;
+            var shareText = match.Date + " " + match.Time + " " + match.LiveTypeText + "#" + match.LeagueType + match.Round + "#" + panText + "：" + match.LiveUrl + text;
             return shareText;
         }
     }

@@ -3,8 +3,6 @@ using Jalvabex.Sports.Domain.Common.CustomEnum;
 using Jalvabex.Sports.Domain.News;
 using Jalvabex.Sports.Domain.News.Details;
 using Jalvabex.Sports.Domain.News.Pic;
-using Jalvabex.Sports.Server.Services.Share;
-using Jalvabex.Sports.Server.Services.Share.Imp;
 using System;
 using System.Threading.Tasks;
 

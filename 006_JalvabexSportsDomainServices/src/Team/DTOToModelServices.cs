@@ -1,4 +1,3 @@
-using Jalvabex.Sports.Domain.Match.Data;
 using Jalvabex.Sports.Domain.Team;
 using Jalvabex.Sports.Server.DTO.Match.Live;
 using Jalvabex.Sports.Server.DTO.Match.Subscribe;
@@ -23,7 +22,7 @@ namespace Jalvabex.Sports.Domain.Services.Team
             {
                 team.TeamType = Domain.Common.CustomEnum.TeamTypeEnum.Football;
             }
-            else if (item.MatchType == "baseketball")
+            else if (item.MatchType == "basketball")
             {
                 team.TeamType = Domain.Common.CustomEnum.TeamTypeEnum.Basketball;
             }

@@ -1,8 +1,6 @@
 using Jalvabex.Sports.Common.InversionofControl;
 using Jalvabex.Sports.Domain.Common;
-using Jalvabex.Sports.Domain.Match.Followed;
 using Jalvabex.Sports.Domain.Team;
-using Jalvabex.Sports.Server.Common.Exceptions;
 using Jalvabex.Sports.Server.Services.Team;
 using System;
 using System.Collections.Generic;

@@ -49,6 +49,7 @@ namespace Jalvabex.Sports.Domain.Services.Team
                     signRecord.BasketballSignDateList.Add(DateTime.Now.ToString("yyyy-MM-dd"));
                 }
             }
+            await StorageProvider.Setting<TeamSignRecordModel>().Set(signRecord);
         }
 
         public async Task LoadExpAndRank(TeamDetailModel team)

@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using System.Collections.Generic;
 using Jalvabex.Sports.Domain.Match;
-using Jalvabex.Sports.Server.Services.MatchMain;
 
 namespace Jalvabex.Sports.Domain.Services.Match.Data
 {

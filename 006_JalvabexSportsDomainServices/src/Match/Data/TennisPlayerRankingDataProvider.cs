@@ -1,7 +1,5 @@
 using Jalvabex.Sports.Domain.Match;
-using Jalvabex.Sports.Domain.Match.Data;
 using Jalvabex.Sports.Server;
-using Jalvabex.Sports.Server.Ranking;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -1,14 +1,12 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Jalvabex.Sports.Common.Log;
-using Jalvabex.Sports.DateConvert;
 using Jalvabex.Sports.Domain.Match;
 using System;
 using System.Threading.Tasks;
 using Jalvabex.Sports.Server;
 using Jalvabex.Sports.Server.Services;
 using Jalvabex.Sports.Storage;
-using Jalvabex.Sports.Storage.DataModel;
 
 namespace Jalvabex.Sports.Domain.Services.Match.Loader
 {

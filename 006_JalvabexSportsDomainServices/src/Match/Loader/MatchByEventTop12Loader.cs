@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Jalvabex.Sports.Domain.Services.Match.LoaderState;
 
 namespace Jalvabex.Sports.Domain.Services.Match.Loader
 {

@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Jalvabex.Sports.Domain.Services.Match.LoaderState;
 using System;
 using Jalvabex.Sports.Domain.Match;
 
