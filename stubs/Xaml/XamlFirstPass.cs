@@ -53,7 +53,7 @@ public class XamlFirstPass : Task
             string relativePath = item.GetMetadata("Link");
             if (relativePath == "")
             {
-                relativePath = fullPath.StartsWith(projectDirectory) ? fullPath.Substring(projectDirectory.Length) : Path.GetFileName(fullPath);
+                relativePath = fullPath.StartsWith(projectDirectory, StringComparison.Ordinal) ? fullPath.Substring(projectDirectory.Length) : Path.GetFileName(fullPath);
             }
             relativePath = relativePath.Replace('\\', '/');
             bool isApplication = item.GetMetadata("XamlItemType") == "ApplicationDefinition";
@@ -252,11 +252,11 @@ public class XamlFirstPass : Task
         {
             return element.Name.LocalName;
         }
-        if (uri.StartsWith("using:"))
+        if (uri.StartsWith("using:", StringComparison.Ordinal))
         {
             clrNamespace = uri.Substring("using:".Length);
         }
-        else if (uri.StartsWith("clr-namespace:"))
+        else if (uri.StartsWith("clr-namespace:", StringComparison.Ordinal))
         {
             clrNamespace = uri.Substring("clr-namespace:".Length).Split(';')[0];
         }

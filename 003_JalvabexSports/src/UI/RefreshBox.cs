@@ -759,7 +759,7 @@ namespace Jalvabex.Sports.UI
 
         private void HandlerNetworkException()
         {
-            NormalWarning.ShowNegligible("无网络，请检查网络之后重试", (Action)null);
+            NormalWarning.ShowNegligible("无网络，请检查网络之后重试", null);
         }
 
         /// <summary>
