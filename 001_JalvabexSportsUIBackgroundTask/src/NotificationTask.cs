@@ -23,8 +23,18 @@ namespace Jalvabex.Sports.UI.BackgroundTask
             RegisterTask(15);
         }
 
+        /// <summary>
+        /// Registers once: a task already registered under this name is kept.
+        /// </summary>
         private void RegisterTask(uint intervalMinites)
         {
+            foreach (var task in BackgroundTaskRegistration.AllTasks.Values)
+            {
+                if (task.Name == GetType().Name)
+                {
+                    return;
+                }
+            }
             var builder = new BackgroundTaskBuilder();
             // Name and entry point come from this type, so renaming or moving the class changes
             // the registration.

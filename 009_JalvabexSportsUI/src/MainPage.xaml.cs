@@ -10,20 +10,14 @@ using GalaSoft.MvvmLight.Messaging;
 using Jalvabex.Sports.Common.UI;
 using Jalvabex.Sports.Server.Common.RequestModel;
 using Jalvabex.Sports.UI.Messages.Match;
-using Jalvabex.Sports.UI.Messages.NewsPage;
-using Jalvabex.Sports.UI.Messages.Settings;
-using Jalvabex.Sports.UI.Messages.Toast;
-using Jalvabex.Sports.UI.Universal;
 using Jalvabex.Sports.UI.Views.Match;
 using Jalvabex.Sports.UI.ViewModels.Main;
 using Jalvabex.Sports.UI.ViewModels.NewsViewModels.List;
 using System.Collections.Generic;
 using Windows.UI.Xaml.Input;
-using Jalvabex.Sports.UI.Universal.Behaviors;
 using Jalvabex.Sports.UI.ViewModels.Match;
 using Jalvabex.Sports.Domain.Services.Match.Loader;
 using Jalvabex.Sports.UI.WorkerServices.Initializers;
-using Jalvabex.Sports.UI.Interfaces.Notifications;
 using Jalvabex.Sports.UI.WorkerServices.Notifications;
 
 namespace Jalvabex.Sports.UI
@@ -184,7 +178,9 @@ namespace Jalvabex.Sports.UI
 
             this.hotMatchCtrl.ShowCalendarAction = () =>
             {
+                // The app bar is hidden while the picker is open; Back or a pick restores it.
                 this.dateSelectCtrl.Visibility = Visibility.Visible;
+                this.BottomAppBar.Visibility = Visibility.Collapsed;
             };
 
         }

@@ -37,5 +37,25 @@ namespace Jalvabex.Sports.Domain.Services.Match
                     return MatchLiveModeEnum.MatchLive;
             }
         }
+
+        /// <summary>
+        /// 赛事的数据类型：由项目（discipline）决定，篮球再看联赛
+        /// </summary>
+        public MatchDataTypeEnum GetDataType(string despline, string leagueType)
+        {
+            switch (despline)
+            {
+                case "football":
+                    return MatchDataTypeEnum.FOOTBALL;
+                case "basketball":
+                    return leagueType == "CBA" ? MatchDataTypeEnum.CBA : MatchDataTypeEnum.NBA;
+                case "tennis":
+                    return MatchDataTypeEnum.TENNIS;
+                case "billiard":
+                    return MatchDataTypeEnum.BILLIARD;
+                default:
+                    return MatchDataTypeEnum.NONAGAINST;
+            }
+        }
     }
 }

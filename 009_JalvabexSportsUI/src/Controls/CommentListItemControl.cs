@@ -1,11 +1,9 @@
 using Jalvabex.Sports.Common.UI;
 using Jalvabex.Sports.Domain.Login;
-using Jalvabex.Sports.Domain.Navigation;
 using Jalvabex.Sports.Domain.Settings;
 using Jalvabex.Sports.Server.Common;
 using Jalvabex.Sports.Server.Common.RequestModel;
 using Jalvabex.Sports.Server.Services.CommentService.Imp;
-using Jalvabex.Sports.UI.Helper;
 using System;
 using System.Collections.Generic;
 using Windows.UI;
@@ -84,7 +82,9 @@ namespace Jalvabex.Sports.UI.Controls
         private void CommentListItemControl_DataContextChanged(FrameworkElement sender, DataContextChangedEventArgs args)
         {
             comment = (Domain.News.CommentModel.CommentItem)args.NewValue;
-            // The new comment's reply list is folded as soon as it is assigned.
+            // A recycled control drops the replies it held back for its previous comment, then
+            // folds the new comment's reply list.
+            moreReplyItems.Clear();
             RemoveMoreReplyItems();
 
             //保证进显示内容是所要的数据

@@ -54,6 +54,9 @@ namespace Jalvabex.Sports.UI.Utils
                 case NewsContentType.PersonalTopic:
                     NavigationHelper.Navigate(typeof(TopicNewsPage), new TopicNewsPage.PageParams { Type = NewsContentType.PersonalTopic, Param = navigateParams.TopicTitleEn });
                     break;
+                case NewsContentType.VideoCls:
+                    NavigationHelper.Navigate(typeof(TopicNewsPage), new TopicNewsPage.PageParams { Type = NewsContentType.VideoCls, Param = navigateParams.NewsUrl });
+                    break;
                 default:
                     throw new NotSupportedException();
             }
@@ -81,6 +84,7 @@ namespace Jalvabex.Sports.UI.Utils
                     case NewsContentType.Normal:
                     case NewsContentType.Video:
                     case NewsContentType.Topic:
+                    case NewsContentType.VideoCls:
                         p = new NavigateParams { ContentType = newsType, NewsUrl = Id };
                         break;
                     case NewsContentType.Slide:

@@ -2,7 +2,6 @@ using Jalvabex.Sports.UI.Utils;
 using System;
 using Windows.UI.Xaml.Shapes;
 using Jalvabex.Sports.Domain.News.NewsList;
-using Jalvabex.Sports.ViewModel.Models;
 using Jalvabex.Sports.Server;
 using Windows.Foundation;
 using Windows.UI;
@@ -13,7 +12,6 @@ using Windows.UI.Xaml.Input;
 using Windows.UI.Xaml.Media.Animation;
 using Jalvabex.Sports.Domain.News;
 using Windows.UI.Xaml.Media.Imaging;
-using Jalvabex.Sports.UI.Common;
 using Windows.Storage;
 using Jalvabex.Sports.Server.Common;
 
@@ -30,6 +28,11 @@ namespace Jalvabex.Sports.UI.Views
         /// either event can arrive first.
         /// </summary>
         private bool isAppliedTemplate = false;
+
+        public NewsCardItemControl()
+        {
+            DataContextChanged += NewsCardItemControl_DataContextChanged;
+        }
         private void NewsCardItemControl_DataContextChanged(FrameworkElement sender,
             DataContextChangedEventArgs args)
         {

@@ -8,7 +8,6 @@ using Jalvabex.Sports.Domain.Services.Match.Loader;
 using Jalvabex.Sports.UI.Utils;
 using Jalvabex.Sports.Domain.Services.Share;
 using Jalvabex.Sports.UI.WorkerServices.Share;
-using Jalvabex.Sports.Common.UI.ViewModel;
 
 namespace Jalvabex.Sports.UI.ViewModels.Match
 {

@@ -5,7 +5,6 @@ using Jalvabex.Sports.Domain.Match;
 using Jalvabex.Sports.Domain.Services.Match;
 using Jalvabex.Sports.Domain.Services.Match.Loader;
 using Jalvabex.Sports.Server.Services;
-using Jalvabex.Sports.Common.UI.ViewModel;
 
 
 namespace Jalvabex.Sports.UI.ViewModels.Match

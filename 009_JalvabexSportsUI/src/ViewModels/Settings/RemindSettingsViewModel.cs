@@ -1,4 +1,3 @@
-using LinqToVisualTree;
 using Jalvabex.Sports.Domain.Settings;
 using Jalvabex.Sports.Storage.Common;
 using System;

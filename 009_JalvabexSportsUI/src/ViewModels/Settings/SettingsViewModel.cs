@@ -1,5 +1,4 @@
 using Jalvabex.Sports.Domain.Login;
-using Jalvabex.Sports.Domain.Navigation;
 using Jalvabex.Sports.Domain.Settings;
 using Jalvabex.Sports.Storage.Common;
 using System;

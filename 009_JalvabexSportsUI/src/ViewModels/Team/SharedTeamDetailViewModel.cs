@@ -1,5 +1,4 @@
 using Jalvabex.Sports.Domain.Services.Match.Loader;
-using Jalvabex.Sports.Domain.Services.Setting;
 using Jalvabex.Sports.Domain.Team;
 
 namespace Jalvabex.Sports.UI.ViewModels.Team

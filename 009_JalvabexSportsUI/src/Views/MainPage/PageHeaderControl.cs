@@ -5,7 +5,6 @@ using Jalvabex.Sports.Domain.Services.Login;
 using Jalvabex.Sports.Server.Common;
 using Jalvabex.Sports.Server.Common.RequestModel;
 using Jalvabex.Sports.UI.Messages.Settings;
-using Jalvabex.Sports.UI.Universal;
 using Jalvabex.Sports.UI.Views.SettingsPage;
 using System;
 using Windows.Foundation;

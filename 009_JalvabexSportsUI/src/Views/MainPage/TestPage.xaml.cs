@@ -1,9 +1,4 @@
 using Jalvabex.Sports.Common.UI.Navigation;
-using Jalvabex.Sports.Common.UI.Tools;
-using Jalvabex.Sports.UI.Controls.Player;
-using Jalvabex.Sports.UI.Controls.Player.Barrage;
-using Jalvabex.Sports.UI.ViewModels.MainPage;
-using Jalvabex.Sports.UI.ViewModels.VideoPage;
 using Jalvabex.Sports.UI.Views.MatchEvent;
 using Jalvabex.Sports.UI.Views.VideoPage;
 using System.Runtime.InteropServices.WindowsRuntime;

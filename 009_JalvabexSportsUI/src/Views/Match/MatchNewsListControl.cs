@@ -1,5 +1,4 @@
 using Jalvabex.Sports.Common.UI.Controls.ControlLifeCycle;
-using Jalvabex.Sports.Common.UI.DataLoader;
 using Jalvabex.Sports.Domain.Match;
 using Jalvabex.Sports.Domain.News.NewsList;
 using Jalvabex.Sports.Domain.Services.Match.Loader;
@@ -26,7 +25,7 @@ namespace Jalvabex.Sports.UI.Views.Match
     public class SharedMatchNewsListControl : Control
     {
         public BaseNewsLoader  Loader { get; set; }
-        public NewsListControlImp newsListCtrl;
+        public SharedNewsListControl newsListCtrl;
 
         ControlLifeCycleHelper lifeCycleHelper;
         public SharedMatchNewsListControl()
@@ -36,9 +35,9 @@ namespace Jalvabex.Sports.UI.Views.Match
 
         protected override void OnApplyTemplate()
         {
-            // Needs a template part named newsListControl of type NewsListControlImp; without it
+            // Needs a template part named newsListControl of type SharedNewsListControl; without it
             // the next line throws.
-            newsListCtrl = this.GetTemplateChild("newsListControl") as NewsListControlImp;
+            newsListCtrl = this.GetTemplateChild("newsListControl") as SharedNewsListControl;
             newsListCtrl.LoadMore += NewsListCtrl_LoadMore;
         }
 

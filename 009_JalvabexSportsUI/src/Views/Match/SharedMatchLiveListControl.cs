@@ -1,5 +1,4 @@
 using Jalvabex.Sports.Domain.Match;
-using Jalvabex.Sports.UI.Common;
 using Jalvabex.Sports.UI.ViewModels.Match;
 using System;
 using System.Threading.Tasks;

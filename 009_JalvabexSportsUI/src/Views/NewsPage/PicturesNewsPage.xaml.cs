@@ -1,7 +1,6 @@
 using Windows.UI.Xaml.Media;
 using Jalvabex.Sports.Common.UI;
 using Jalvabex.Sports.Common.UI.Controls.ControlLifeCycle;
-using Jalvabex.Sports.Common.UI.Controls.Html;
 using Jalvabex.Sports.UI.Messages.Comments;
 using System;
 using Windows.Foundation;
@@ -18,7 +17,6 @@ using Windows.UI.Xaml.Media.Imaging;
 using Windows.UI.Xaml.Navigation;
 using GalaSoft.MvvmLight.Messaging;
 using Jalvabex.Sports.UI.ViewModels.NewsViewModels.Details;
-using Jalvabex.Sports.UI.ViewModels.Share;
 using Jalvabex.Sports.UI.Views.CommentsPage;
 
 namespace Jalvabex.Sports.UI.Views.NewsPage

@@ -4,8 +4,6 @@ using Jalvabex.Sports.Common.UI.WindowsPhone.Settings;
 using Jalvabex.Sports.Domain.Services.Login;
 using Jalvabex.Sports.Domain.Services.Settings;
 using Jalvabex.Sports.Server;
-using Jalvabex.Sports.Storage.Isolated;
-using Jalvabex.Sports.Storage.Isolated.Settings;
 using Jalvabex.Sports.UI.Messages.Settings;
 using System;
 using Windows.Foundation;

@@ -1,13 +1,9 @@
 using System.Threading.Tasks;
-using Jalvabex.Sports.Common.Universal.Ads;
 using Windows.Graphics.Display;
 using Windows.UI.Xaml.Navigation;
 using System;
 using System.Threading.Tasks;
-using Microsoft.PlayerFramework;
 using Jalvabex.Sports.Common.UI;
-using Jalvabex.Sports.Common.UI.Views.VideoPage;
-using Jalvabex.Sports.Domain.Models;
 using Windows.Graphics.Display;
 using Windows.UI.ViewManagement;
 using Windows.UI.Xaml;

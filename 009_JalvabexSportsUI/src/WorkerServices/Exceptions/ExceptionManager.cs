@@ -1,6 +1,5 @@
 using System;
 using Jalvabex.Sports.Common.InversionofControl;
-using Jalvabex.Sports.Common.Storage.Specific;
 using Jalvabex.Sports.UI.WorkerServices.Exceptions.Handlers;
 using Windows.Storage;
 using Jalvabex.Sports.Common.Exceptions;

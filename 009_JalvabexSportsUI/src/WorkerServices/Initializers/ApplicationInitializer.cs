@@ -1,7 +1,4 @@
-using Jalvabex.Sports.Common.Device.Specific;
-using Jalvabex.Sports.Common.Log.DeviceLog;
-using Jalvabex.Sports.Common.Monitor;
-using Jalvabex.Sports.Common.Storage.Specific;
+using System.Threading.Tasks;
 using Jalvabex.Sports.UI.WorkerServices.Initializers.TestInitializers;
 
 
@@ -12,11 +9,12 @@ namespace Jalvabex.Sports.UI.WorkerServices.Initializers
     /// </summary>
     public class ApplicationInitializer 
     {
-        public void Init( )
+        public async Task Init( )
         {
-            // Global setup runs first so exception handling is set up on top of it.
+            // Global setup runs first so exception handling is set up on top of it; it is awaited
+            // so the token, client and user are ready before the first page loads.
             var inittor = new GlobalInitializer();
-            inittor.Init();
+            await inittor.Init();
 
             new ExceptionInitializer().Init();
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Threading.Tasks;
 using Jalvabex.Sports.UI.BackgroundTask;
 using Windows.ApplicationModel.Background;
@@ -12,9 +13,10 @@ namespace Jalvabex.Sports.UI.WorkerServices.Initializers
             var status = await BackgroundExecutionManager.RequestAccessAsync();
 
           
-            // Notifications are registered only when real-time connectivity access is granted; any
-            // other status skips them silently.
-            if (status != BackgroundAccessStatus.AllowedMayUseActiveRealTimeConnectivity)
+            // Notifications are registered unless access is refused; the phone and Windows 10 grant
+            // it under different statuses.
+            if (status == BackgroundAccessStatus.Unspecified || status == BackgroundAccessStatus.Denied
+                || status == BackgroundAccessStatus.DeniedBySystemPolicy || status == BackgroundAccessStatus.DeniedByUser)
             {
                 return;
             }

@@ -1,6 +1,7 @@
 using Jalvabex.Sports.Common.InversionofControl;
 using Jalvabex.Sports.UI.WorkerServices.Exceptions;
 using Jalvabex.Sports.Common.Exceptions;
+using Windows.UI.Xaml;
 
 namespace Jalvabex.Sports.UI.WorkerServices.Initializers
 {
@@ -11,11 +12,13 @@ namespace Jalvabex.Sports.UI.WorkerServices.Initializers
     {
 
         /// <summary>
-        /// Currently does nothing, so ApplicationInitializer registers no exception handling
-        /// through it.
+        /// Unhandled exceptions go to the ExceptionManager; one its handlers take does not end the
+        /// app.
         /// </summary>
         public void Init()
         {
+            var manager = new ExceptionManager();
+            Application.Current.UnhandledException += (sender, e) => e.Handled = manager.Handle(e.Exception);
         }
 
      

@@ -1,6 +1,5 @@
 using Jalvabex.Sports.Domain.Match;
 using Jalvabex.Sports.Domain.Services.Match.Data;
-using Jalvabex.Sports.UI.WorkerServices.Configs;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -1,3 +1,6 @@
+using NotificationsExtensions.TileContent;
+using Windows.UI.Notifications;
+
 namespace Jalvabex.Sports.Common.UI.Notifications
 {
     public class NotificationShowModel
@@ -9,12 +12,15 @@ namespace Jalvabex.Sports.Common.UI.Notifications
     }
 
     /// <summary>
-    /// ShowNotification is empty, so the tile step has no effect.
+    /// Shows the message's text on the app's tile.
     /// </summary>
     class NotificationTileShower
     {
         public void ShowNotification(NotificationShowModel model)
         {
+            var tile = TileContentFactory.CreateTileSquare150x150Text04();
+            tile.TextBodyWrap.Text = model.Text;
+            TileUpdateManager.CreateTileUpdaterForApplication().Update(tile.CreateNotification());
         }
     }
 

@@ -3,9 +3,7 @@ using GalaSoft.MvvmLight.Command;
 using System.Collections.Generic;
 using Windows.UI.Xaml.Controls;
 using Jalvabex.Sports.UI.ViewModels.NewsViewModels;
-using Jalvabex.Sports.UI.ViewModels.RestV2.News;
 using Jalvabex.Sports.Domain.News.NewsList;
-using Jalvabex.Sports.UI.Adapter;
 
 namespace Jalvabex.Sports.UI.ViewModel.NewsPage.List
 {

@@ -5,9 +5,7 @@ using Windows.UI.Xaml.Controls;
 using Jalvabex.Sports.UI.ViewModels.NewsViewModels.List;
 using Jalvabex.Sports.Domain.News;
 using Jalvabex.Sports.UI.ViewModels.NewsViewModels;
-using Jalvabex.Sports.UI.ViewModels.RestV2.News;
 using Jalvabex.Sports.Domain.News.NewsList;
-using Jalvabex.Sports.UI.Adapter;
 
 namespace Jalvabex.Sports.UI.ViewModel.NewsPage.List
 {

@@ -8,7 +8,7 @@ using Jalvabex.Sports.Server.Common;
 using Jalvabex.Sports.Server.Common.RequestModel;
 using Jalvabex.Sports.Server.Services.News;
 using Jalvabex.Sports.Server.Services.News.Imp;
-using Jalvabex.Sports.UI.Views.NewsPage.PicturesNewsPage;
+using static Jalvabex.Sports.UI.Views.NewsPage.PicturesNewsPage;
 using Jalvabex.Sports.UI.WorkerServices.Share;
 
 

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Windows.UI.Xaml.Controls;
 using Jalvabex.Sports.UI.ViewModels.NewsViewModels.List;
 using Jalvabex.Sports.Domain.News.NewsList;
-using Jalvabex.Sports.UI.ViewModels.RestV2.News;
 
 namespace Jalvabex.Sports.UI.ViewModels.NewsViewModels.List
 {

@@ -3,7 +3,7 @@ using System.Threading.Tasks;
 using Jalvabex.Sports.Common.UI;
 using Jalvabex.Sports.Domain.News;
 using Jalvabex.Sports.Domain.News.NewsList;
-using Jalvabex.Sports.UI.Views.NewsPage.List.TopicNewsPage;
+using static Jalvabex.Sports.UI.Views.NewsPage.List.TopicNewsPage;
 
 namespace Jalvabex.Sports.UI.ViewModels.NewsViewModels.List
 {
@@ -19,18 +19,24 @@ namespace Jalvabex.Sports.UI.ViewModels.NewsViewModels.List
         {
             if (pageParams.Type == NewsContentType.VideoCls)
             {
+                // The collection comes whole with the first load; a footer load adds nothing.
+                if (!isRefresh)
+                {
+                    return new List<NewsListItem>();
+                }
                 IList<NewsListItem> result = await NormalWarning.DoBusyWork(async () =>
                 {
                     return await newsServices.LoadVideoCollectionListAsync(pageParams.Param);
                 }, null, isRefresh);
+                isRefresh = false;
                 return result;
             }
-            else if (pageParams.Type == NewsContentType.TopicPhotoCls)
+            else if (pageParams.Type == NewsContentType.TopicPhotoCls || pageParams.Type == NewsContentType.PersonalTopic)
             {
                 // Advanced before the request, so the first call after InitData asks for page 1.
                 this.pageIndex++;
                 IList<NewsListItem> result = await newsServices.LoadTopicNewsListAsync(this.pageIndex, pageParams.Param);
-                // Only this branch clears isRefresh; InitData sets it back to true.
+                // InitData sets isRefresh back to true.
                 isRefresh = false;
                 return result;
             }

@@ -8,7 +8,6 @@ using Windows.System;
 using Windows.UI.ViewManagement;
 using Newtonsoft.Json;
 using Windows.ApplicationModel.Core;
-using GalaSoft.MvvmLight.Threading;
 
 namespace Jalvabex.Sports.UI.Views.Match.Data
 {

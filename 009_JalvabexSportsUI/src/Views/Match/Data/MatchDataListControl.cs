@@ -47,8 +47,8 @@ namespace Jalvabex.Sports.UI.Views.Match.Data
 
         void btnPlayVideo_Click(object sender, RoutedEventArgs e)
         {
-            // The match's M3u8 value is passed as the navigation parameter to the live video page.
-            Jalvabex.Sports.Common.UI.Navigation.NavigationHelper.Navigate(typeof(VideoPage.LiveVideoPage), this.currentMatch.M3u8);
+            // The match's M3u8 value is passed as the navigation parameter to the video page.
+            Jalvabex.Sports.Common.UI.Navigation.NavigationHelper.Navigate(typeof(VideoPage.NormalVideoPage), this.currentMatch.M3u8);
         }
     }
 }

@@ -66,7 +66,7 @@ namespace Jalvabex.Sports.UI.Views.Match.Data
         {
             // Clearing first keeps repeated refreshes from stacking duplicate rows.
             sp.Children.Clear();
-            var type = typeServices.GetMatchType(currentMatch.LiveMode, currentMatch.Discipline);
+            var type = typeServices.GetDataType(currentMatch.Discipline, currentMatch.LeagueType);
             // Added before the tables so the timeline always sits at the top for football.
             CreateFootballTimeline(currentMatch, type);
             var dt = await vm.Load(currentMatch, type);

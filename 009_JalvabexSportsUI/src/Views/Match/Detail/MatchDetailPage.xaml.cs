@@ -57,10 +57,10 @@ namespace Jalvabex.Sports.UI.Views.Match.Detail
                 // the next visit builds a new page and view model.
                 this.NavigationCacheMode = Windows.UI.Xaml.Navigation.NavigationCacheMode.Disabled;
 
-                // CloseAction is optional, so it runs only when something has set it.
-                if (vm.CloseAction != null)
+                // CloseAction is set on the detail control's own view model, and runs only when set.
+                if (matchDetailCtrl.VM.CloseAction != null)
                 {
-                    vm.CloseAction();
+                    matchDetailCtrl.VM.CloseAction();
                 }
             }
             base.OnNavigatedFrom(e);

@@ -87,8 +87,8 @@ namespace Jalvabex.Sports.UI.Views.Match.Detail
         }
 
         /// <summary>
-        /// Template parts are fetched without calling the base method. Vote tap handlers are
-        /// attached here, so each template application adds another handler.
+        /// Template parts are fetched without calling the base method. Vote and logo tap handlers
+        /// are attached here, so each template application adds another handler.
         /// </summary>
         protected override void OnApplyTemplate()
         {
@@ -104,7 +104,9 @@ namespace Jalvabex.Sports.UI.Views.Match.Detail
             this.imgTeamTwoVote.Tapped += imgTeamTwoVote_Tapped;
             
             this.imgTeamOneLogo = this.GetTemplateChild("imgTeamOneLogo") as Image;
+            this.imgTeamOneLogo.Tapped += imgTeamOneLogo_Tapped;
             this.imgTeamTwoLogo = this.GetTemplateChild("imgTeamTwoLogo") as Image;
+            this.imgTeamTwoLogo.Tapped += imgTeamTwoLogo_Tapped;
 
             this.imgTeamOneSingleLogo = this.GetTemplateChild("imgTeamOneSingleLogo") as Image;
         }
@@ -149,9 +151,7 @@ namespace Jalvabex.Sports.UI.Views.Match.Detail
 
         private void imgTeamTwoLogo_Tapped(object sender, TappedRoutedEventArgs e)
         {
-            // Takes the match from the tapped element's DataContext, not from the view model as
-            // the team-one handler does.
-            var info = (e.OriginalSource as FrameworkElement).DataContext as MatchInfoModel;
+            var info = this.vm.MatchViewModel.CurrentMatch;
             if (info.Discipline != "football" && info.Discipline != "basketball")
             {
                 return;

@@ -18,7 +18,6 @@ using Jalvabex.Sports.UI.ViewModels;
 using Jalvabex.Sports.Common.UI;
 using Jalvabex.Sports.Common.UI.Navigation;
 using Jalvabex.Sports.UI.Views.SettingsPage;
-using Jalvabex.Sports.Common.Storage;
 using Jalvabex.Sports.Domain.Services.Match.Loader;
 using Jalvabex.Sports.UI.Views.MatchEvent;
 
@@ -30,7 +29,6 @@ namespace Jalvabex.Sports.UI.Views.Match.List
     /// </summary>
     public class MatchListControl : SharedMatchListControl, IMainPageControl
     {
-        public Action ShowCalendarAction;
         public ControlLifeCycleHelper lifeCycleHelper;
         public bool IsMyMatchStatus = false;
         AppBarButton selectMatchBtn;
@@ -119,7 +117,7 @@ namespace Jalvabex.Sports.UI.Views.Match.List
                 Label = "个人中心"
             };
        
-            settingBtn.Click += (s, e) => { NavigationHelper.Navigate(typeof(SettingsPage)); };
+            settingBtn.Click += (s, e) => { NavigationHelper.Navigate(typeof(SettingsPage.SettingsPage)); };
 
             commandBar.PrimaryCommands.Add(selectMatchBtn);
             commandBar.PrimaryCommands.Add(addGroupBtn);

@@ -24,7 +24,7 @@ namespace Jalvabex.Sports.UI.Views.Match.List
     {
         private MatchInfoModel item;
 
-        private MatchSubscribeViewModel subVM;
+        private MatchSubscribeViewModel subVM = new MatchSubscribeViewModel();
         private Image imgTeamOne;
         private Image imgTeamTwo;
         private Grid MatchItemContainer;
@@ -35,8 +35,8 @@ namespace Jalvabex.Sports.UI.Views.Match.List
         private TextBlock TeamTwoScore;
         private Grid teamTwoInfo;
         private TextBlock matchStatusExtra;
-        private Brush normalColor;
-        private Brush finishedColor;
+        private Brush normalColor = new SolidColorBrush(Windows.UI.Color.FromArgb(255, 51, 51, 51));
+        private Brush finishedColor = new SolidColorBrush(Windows.UI.Color.FromArgb(255, 153, 153, 153));
         private Grid gridButton;
         private Grid gridVS;
         private Grid gridSingle;
@@ -169,6 +169,7 @@ namespace Jalvabex.Sports.UI.Views.Match.List
                 // The container width follows the window, so an item fills the screen width; this
                 // is set once per control.
                 MatchItemContainer.Width = Window.Current.Bounds.Width;
+                MatchItemContainer.Tapped += MatchItemControl_Tapped;
             }
             this.imgPlayVedioCtrl = this.GetTemplateChild("imgPlayVedio") as Image;
             this.imgAddOrCancelFavCtrl = this.GetTemplateChild("imgAddOrCancelFav") as Image;
@@ -206,7 +207,7 @@ namespace Jalvabex.Sports.UI.Views.Match.List
                 // Set before navigating so the outer tap handler skips its own navigation to match
                 // details.
                 this.isSelectItem = true;
-                NavigationHelper.Navigate(typeof(LiveVideoPage), matchInfoModel.M3u8);//第三方直播
+                NavigationHelper.Navigate(typeof(NormalVideoPage), matchInfoModel.M3u8);//第三方直播
                 e.Handled = true;//阻止外层控件的Tab属性
                 return;
             }

@@ -1,4 +1,3 @@
-using GalaSoft.MvvmLight.Threading;
 using Jalvabex.Sports.UI.ViewModels.Match;
 using System;
 using System.Collections.Generic;
@@ -9,10 +8,7 @@ using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Data;
 using Windows.UI.Xaml.Media;
 using Jalvabex.Sports.Domain.Match;
-using Jalvabex.Sports.Model.Match;
 using Windows.UI.Core;
-using Jalvabex.Sports.Model.Config;
-using Jalvabex.Sports.Model;
 using Jalvabex.Sports.UI.Views.Common;
 using Windows.Foundation.Collections;
 
@@ -61,10 +57,23 @@ namespace Jalvabex.Sports.UI.Views.Match.List
             this.listView = base.GetTemplateChild("listView") as RefreshBox;
             this.listView.FooterAction += listView_FooterAction;
             this.listView.HeaderAction += listView_HeaderAction;
+            this.listView.Tapped += listView_Tapped;
 
             Binding binding = new Binding();
             binding.Source = MatchListSource;
             this.listView.SetBinding(ItemsControl.ItemsSourceProperty, binding);
+        }
+
+        /// <summary>
+        /// A tap on a day's header opens the date picker.
+        /// </summary>
+        void listView_Tapped(object sender, Windows.UI.Xaml.Input.TappedRoutedEventArgs e)
+        {
+            var element = e.OriginalSource as FrameworkElement;
+            if (element != null && element.DataContext is MatchGroupModel && ShowCalendarAction != null)
+            {
+                ShowCalendarAction();
+            }
         }
 
         async Task listView_HeaderAction()

@@ -17,7 +17,7 @@ namespace Jalvabex.Sports.UI.Views.NewsPage.Controls
             NewsListItem c = item as NewsListItem;
             // Anything that is not a news item falls back to the base selector.
             if (c == null)
-                return base.SelectTemplate(item, container);
+                return base.SelectTemplateCore(item, container);
             // A null or empty banner list uses the normal card, and any banner at all gives the
             // slideshow.
             if ((c.BannerSource == null) || (c.BannerSource.Count <= 0))

@@ -128,12 +128,6 @@ namespace Jalvabex.Sports.UI.Views.NewsPage.Detail
         private void videoPlayControl_MediaFailed(object sender, ExceptionRoutedEventArgs e)
         {
             NormalWarning.ShowNegligible("视频加载失败，请重试");
-
-            // The error text belongs to the TextBlock named ErrorTextBlock inside the player's
-            // template, matched without regard to case.
-            var errorView = videoPlayControl.FindChildrenByType<TextBlock>().FirstOrDefault(i => i.Name.Equals("ErrorTextBlock", StringComparison.OrdinalIgnoreCase));
-
-            errorView.Text = "视频加载失败,请检查网络";
         }
 
         /// <summary>

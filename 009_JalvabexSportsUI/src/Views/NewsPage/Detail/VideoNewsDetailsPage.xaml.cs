@@ -2,12 +2,10 @@ using System;
 using Jalvabex.Sports.Common.UI;
 using Jalvabex.Sports.UI.Messages.Comments;
 using GalaSoft.MvvmLight.Messaging;
-using Jalvabex.Sports.UI.Navigation;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Navigation;
 using Jalvabex.Sports.UI.Views.CommentsPage;
-using Jalvabex.Sports.UI.Views.NewsPage.CommonViews;
 
 namespace Jalvabex.Sports.UI.Views.NewsPage.Detail
 {
@@ -87,7 +85,7 @@ namespace Jalvabex.Sports.UI.Views.NewsPage.Detail
 
 		private void Btn_comments_OnClick(object sender, RoutedEventArgs e)
 		{
-            Frame.Navigate(typeof(CommentsPage), new CommentsPageParam { CommentId = videoNews.GetNewsId(), Type = "basketball" });
+            Frame.Navigate(typeof(CommentsPage.CommentsPage), new CommentsPageParam { CommentId = videoNews.GetNewsId(), Type = "basketball" });
 		}
 
 		private void btn_share_Click(object sender, RoutedEventArgs e)

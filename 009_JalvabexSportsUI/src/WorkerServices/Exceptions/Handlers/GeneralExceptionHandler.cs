@@ -1,6 +1,5 @@
 using System;
 using Jalvabex.Sports.Common.Exceptions;
-using Jalvabex.Sports.Common.Log.SystemLog;
 using Jalvabex.Sports.Common.UI;
 
 

@@ -1,14 +1,15 @@
 using Jalvabex.Sports.Domain.Services.Settings;
 using System;
+using System.Threading.Tasks;
 
 namespace Jalvabex.Sports.UI.WorkerServices.Initializers.GlobalInitializers
 {
     public class TokenInitializer
     {
         /// <summary>
-        /// async void: callers cannot await this, so the token may not be ready when Init returns.
+        /// The token is ready when the returned task completes.
         /// </summary>
-        public async void Init()
+        public async Task Init()
         {
             await new TokenProvider().Init();
         }

@@ -21,7 +21,7 @@ namespace Jalvabex.Sports.UI.WorkerServices.Initializers.TestInitializers
         {
             PageHelper.InitDispatcher();
             ClientProvider.init(new ImageDownloader());
-            new TokenInitializer().Init();
+            await new TokenInitializer().Init();
            
             new PlatformInitializer().Init();
             new PlatformDifferenceInitializer().Init();

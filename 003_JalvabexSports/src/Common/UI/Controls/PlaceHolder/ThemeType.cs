@@ -8,6 +8,7 @@ namespace Jalvabex.Sports.Common.UI.Controls.PlaceHolder
         /// </summary>
         LightTheme,
 
-        DarkTheme
+        DarkTheme,
+        Dark = DarkTheme
     }
 }

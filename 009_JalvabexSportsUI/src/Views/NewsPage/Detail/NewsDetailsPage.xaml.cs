@@ -1,0 +1,48 @@
+using Jalvabex.Sports.Common.UI;
+using Jalvabex.Sports.UI.ViewModels.NewsViewModels;
+using Jalvabex.Sports.UI.Views.CommentsPage;
+using Windows.UI.Xaml;
+using Windows.UI.Xaml.Controls;
+using Windows.UI.Xaml.Navigation;
+
+namespace Jalvabex.Sports.UI.Views.NewsPage.Detail
+{
+    /// <summary>
+    /// 文字新闻：参数是新闻的 url，正文由 NewsDetailsViewModel 填进 HTML 模板
+    /// </summary>
+    public sealed partial class NewsDetailsPage : Page
+    {
+        private NewsDetailsViewModel vm = new NewsDetailsViewModel();
+
+        public NewsDetailsPage()
+        {
+            this.InitializeComponent();
+            vm.ShowNewsContentAction += html => webView.NavigateToString(html);
+        }
+
+        protected override async void OnNavigatedTo(NavigationEventArgs e)
+        {
+            if (e.NavigationMode == NavigationMode.Back)
+            {
+                return;
+            }
+            vm.NewsUrl = e.Parameter.ToString();
+            await NormalWarning.DoBusyWork(() => vm.LoadNewsDetailsData());
+        }
+
+        private void Comments_Click(object sender, RoutedEventArgs e)
+        {
+            Frame.Navigate(typeof(CommentsPage.CommentsPage), new CommentsPageParam() { CommentId = vm.GetNewsId(), Type = vm.GetCommentType() });
+        }
+
+        private void Comment_Click(object sender, RoutedEventArgs e)
+        {
+            Frame.Navigate(typeof(PostCommentPage), new PostCommentPage.PostCommentParams() { NewsId = vm.GetNewsId() });
+        }
+
+        private void Share_Click(object sender, RoutedEventArgs e)
+        {
+            vm.Share();
+        }
+    }
+}
