@@ -12,8 +12,8 @@ namespace Jalvabex.Sports.UI.WorkerServices.Initializers
     {
 
         /// <summary>
-        /// Unhandled exceptions go to the ExceptionManager; one its handlers take does not end the
-        /// app.
+        /// Unhandled exceptions go to the ExceptionManager; one that its handlers take does not end
+        /// the app.
         /// </summary>
         public void Init()
         {
