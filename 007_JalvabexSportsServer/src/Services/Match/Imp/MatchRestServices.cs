@@ -327,13 +327,13 @@ namespace Jalvabex.Sports.Server.Services.Match.Imp
             dict.Add("format", "json");
             dict.Add("type", type);
 
-            // Maps direction to status: toNull gives "0", toBefore gives "1", and every other
-            // value gives "3".
+            // Maps direction to status: toNull gives "0", toBefore and Pass give "1", and every
+            // other value gives "3".
             if (direct == HotMatchLoadDirect.toNull)
             {
                 dict.Add("status", "0");
             }
-            else if (direct == HotMatchLoadDirect.toBefore)
+            else if (direct == HotMatchLoadDirect.toBefore || direct == HotMatchLoadDirect.Pass)
             {
                 dict.Add("status", "1");
             }
