@@ -96,7 +96,8 @@ namespace Jalvabex.Sports.Stubs.Portal
         }
 
         /// <summary>
-        /// A team's matches (team_id) or an event's ("Discipline" is l_type), a page of days.
+        /// A team's matches (team_id) or an event's (the match's league_type is l_type), a page of
+        /// days.
         /// </summary>
         JsonNode TypeMatches(Req req)
         {
@@ -108,7 +109,7 @@ namespace Jalvabex.Sports.Stubs.Portal
             else
             {
                 var league = S(FindEvent(req.Need("l_type")), "id");
-                matches = Table("matches").Where(match => S(match, "Discipline") == league);
+                matches = Table("matches").Where(match => S(match, "league_type") == league);
             }
             return OkData(MatchPage(matches, req));
         }

@@ -104,8 +104,8 @@ namespace Jalvabex.Sports.Stubs.Portal
     /// that say where a record belongs: users (uid, user, password, …), news (banner), topics
     /// (cat), details, albums (images), videos (collection or match_id), commentNews, comments,
     /// events (with their sub-events in match), eventNews (league_type), teams (team_type, signs,
-    /// league_type, data_from), matches (hot; status 1 not started, 2 live, 3 ended; date
-    /// yyyy-MM-dd and time), matchNews, nbaTeams, cbaTeams, nbaPlayers (category),
+    /// league_type, data_from), matches (hot, league_type; status 1 not started, 2 live, 3
+    /// ended; date yyyy-MM-dd and time), matchNews, nbaTeams, cbaTeams, nbaPlayers (category),
     /// footballTeams, footballPlayers (board), tennisPlayers (category). Objects keyed by id:
     /// homeTeams (user id → team ids), lives (livecast id → commentary, oldest first) and
     /// matchData ("_sport_t_/_sport_a_" → livecast id → the table's data). sample-data.json has
