@@ -26,6 +26,16 @@ namespace Jalvabex.Sports.Stubs.Portal
             return Table("commentNews").FirstOrDefault(news => S(news, "newsid") == newsid) ?? throw new Fail("没有这条新闻的评论 " + newsid);
         }
 
+        /// <summary>
+        /// The comment key the client names: newsid after its channel ("ty" and "n1" name
+        /// "ty:n1"), or a whole key as a match's comment_id is sent.
+        /// </summary>
+        static string CommentKey(Req req)
+        {
+            var newsid = req.Need("newsid");
+            return newsid.Contains(':') ? newsid : req.Need("channel") + ":" + newsid;
+        }
+
         IEnumerable<JsonObject> CommentsOf(string newsid)
         {
             return Table("comments").Where(comment => S(comment, "newsid") == newsid);
@@ -70,7 +80,7 @@ namespace Jalvabex.Sports.Stubs.Portal
         /// </summary>
         JsonNode CommentList(Req req)
         {
-            var newsid = req.Need("newsid");
+            var newsid = CommentKey(req);
             var news = CommentedNews(newsid);
             var all = CommentsOf(newsid).ToList();
             var top = all.Where(comment => !IsReply(comment)).OrderByDescending(comment => S(comment, "time"), StringComparer.Ordinal).ToList();
@@ -107,7 +117,7 @@ namespace Jalvabex.Sports.Stubs.Portal
         /// </summary>
         JsonNode PostComment(Req req)
         {
-            var newsid = req.Need("newsid");
+            var newsid = CommentKey(req);
             CommentedNews(newsid);
             var content = req.Need("content");
             var parent = req["parent"] ?? "";
@@ -152,7 +162,7 @@ namespace Jalvabex.Sports.Stubs.Portal
         /// </summary>
         JsonNode AgreeComment(Req req)
         {
-            var newsid = req.Need("newsid");
+            var newsid = CommentKey(req);
             var mid = req.Need("parent");
             var comment = CommentsOf(newsid).FirstOrDefault(item => S(item, "mid") == mid) ?? throw new Fail("没有这条评论 " + mid);
             comment["agree"] = (Agree(comment) + 1).ToString();

@@ -68,11 +68,11 @@ namespace Jalvabex.Sports.Stubs.Portal
 
         /// <summary>
         /// The matches of the DaysPerPage match days from begin on (direct=tofull), up to begin
-        /// (topre), or on both sides of it (no direct); begin is today when absent.
+        /// (topre), or on both sides of it (no direct); begin is today when absent or empty.
         /// </summary>
         static JsonObject MatchPage(IEnumerable<JsonObject> matches, Req req)
         {
-            var begin = (req["begin"] == null ? DateTime.Today : ParseDate(req["begin"])).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+            var begin = (string.IsNullOrEmpty(req["begin"]) ? DateTime.Today : ParseDate(req["begin"])).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
             var days = matches.Select(match => S(match, "date")).Distinct().OrderBy(day => day, StringComparer.Ordinal).ToList();
             var later = days.Where(day => string.CompareOrdinal(day, begin) >= 0).Take(DaysPerPage);
             var earlier = days.Where(day => string.CompareOrdinal(day, begin) <= 0).TakeLast(DaysPerPage);

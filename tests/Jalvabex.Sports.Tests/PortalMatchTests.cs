@@ -69,7 +69,9 @@ namespace Jalvabex.Sports.Tests
             var byDate = await new MatchByDateLoader(Day(1)).Load(HotMatchLoadDirect.Future);
             Assert.Equal(new[] { Day(1), Day(2), Day(5) }, byDate.Select(group => group.MatchDate));
 
-            Assert.Equal(new[] { "M4" }, Ids(await new MatchByEventLoader("epl").Load(HotMatchLoadDirect.Future)));
+            var byEvent = new MatchByEventLoader("epl");
+            byEvent.ClearData();
+            Assert.Equal(new[] { "M4" }, Ids(await byEvent.Load(HotMatchLoadDirect.Future)));
 
             var byTeam = new MatchByTeamLoader("t3");
             await byTeam.Load(HotMatchLoadDirect.Future);

@@ -69,7 +69,7 @@ namespace Jalvabex.Sports.Tests
         [Fact]
         public async Task CommentsComeNewestFirstWithHotOnesAndReplies()
         {
-            var comments = await new CommentRestService().LoadNewsCommentsListAsync(1, "ty:n1");
+            var comments = await new CommentRestService().LoadNewsCommentsListAsync(1, "n1");
 
             Assert.Equal(new[] { "c2", "c1" }, comments.CmntList.Select(comment => comment.Mid));
             Assert.Equal("c1", comments.HotList.Single().Mid);
@@ -83,11 +83,11 @@ namespace Jalvabex.Sports.Tests
         {
             var service = new CommentRestService();
 
-            await service.PostComment("ty:post", "好球");
-            var posted = (await service.LoadNewsCommentsListAsync(1, "ty:post")).CmntList.Single(comment => comment.Content == "好球");
-            await service.PostComment("ty:post", "同感", posted.Mid);
+            await service.PostComment("post", "好球");
+            var posted = (await service.LoadNewsCommentsListAsync(1, "post")).CmntList.Single(comment => comment.Content == "好球");
+            await service.PostComment("post", "同感", posted.Mid);
 
-            var list = await service.LoadNewsCommentsListAsync(1, "ty:post");
+            var list = await service.LoadNewsCommentsListAsync(1, "post");
             Assert.Equal("同感", list.CmntList.Single(comment => comment.Mid == posted.Mid).ReplyList.Single().Content);
         }
 
@@ -96,9 +96,9 @@ namespace Jalvabex.Sports.Tests
         {
             var service = new CommentRestService();
 
-            Assert.True(await service.PostVote("ty:post", "p1"));
+            Assert.True(await service.PostVote("post", "p1"));
 
-            Assert.Equal("1", (await service.LoadNewsCommentsListAsync(1, "ty:post")).CmntList.Single(comment => comment.Mid == "p1").Agree);
+            Assert.Equal("1", (await service.LoadNewsCommentsListAsync(1, "post")).CmntList.Single(comment => comment.Mid == "p1").Agree);
         }
 
         [Fact]
