@@ -71,9 +71,8 @@ namespace Jalvabex.Sports.UI
 
         protected override void OnNavigatedFrom(NavigationEventArgs e)
         {
-            // This drops every registration for the page, including the subscription handler; it
-            // is registered again only on a New navigation.
-            Messenger.Default.Unregister(this);
+            // The subscription handler stays registered for as long as the cached page lives, so
+            // follow changes made on other pages still reach the match list.
             base.OnNavigatedFrom(e);
         }
 

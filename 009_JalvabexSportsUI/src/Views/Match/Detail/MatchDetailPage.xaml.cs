@@ -45,6 +45,7 @@ namespace Jalvabex.Sports.UI.Views.Match.Detail
             if (e.NavigationMode != NavigationMode.Back)
             {
                 vm.MatchViewModel.CurrentMatch = (Domain.Match.MatchInfoModel)e.Parameter;
+                vm.MatchViewModel.AppbarSubscribeLabel = vm.MatchViewModel.CurrentMatch.IsSubscribe ? "取消关注" : "关注";
                 this.DataContext = vm;
             }
         }

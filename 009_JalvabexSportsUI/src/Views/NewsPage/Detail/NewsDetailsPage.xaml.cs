@@ -1,4 +1,6 @@
+using GalaSoft.MvvmLight.Messaging;
 using Jalvabex.Sports.Common.UI;
+using Jalvabex.Sports.UI.Messages.Comments;
 using Jalvabex.Sports.UI.ViewModels.NewsViewModels;
 using Jalvabex.Sports.UI.Views.CommentsPage;
 using Windows.UI.Xaml;
@@ -17,6 +19,9 @@ namespace Jalvabex.Sports.UI.Views.NewsPage.Detail
         public NewsDetailsPage()
         {
             this.InitializeComponent();
+            // Cached so that Back from a page opened here keeps what was loaded; OnNavigatedFrom
+            // turns the cache off only on Back.
+            this.NavigationCacheMode = NavigationCacheMode.Required;
             vm.ShowNewsContentAction += html => webView.NavigateToString(html);
         }
 
@@ -26,8 +31,23 @@ namespace Jalvabex.Sports.UI.Views.NewsPage.Detail
             {
                 return;
             }
+            Messenger.Default.Register<PostCommentSuccessMessage>(this, m =>
+            {
+                NormalWarning.ShowNegligible("评论成功");
+                Messenger.Default.Unregister<PostCommentSuccessMessage>(this);
+            });
             vm.NewsUrl = e.Parameter.ToString();
             await NormalWarning.DoBusyWork(() => vm.LoadNewsDetailsData());
+        }
+
+        protected override void OnNavigatedFrom(NavigationEventArgs e)
+        {
+            if (e.NavigationMode == NavigationMode.Back)
+            {
+                NavigationCacheMode = NavigationCacheMode.Disabled;
+                Messenger.Default.Unregister(this);
+            }
+            base.OnNavigatedFrom(e);
         }
 
         private void Comments_Click(object sender, RoutedEventArgs e)

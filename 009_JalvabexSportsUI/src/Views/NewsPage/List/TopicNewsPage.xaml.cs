@@ -20,6 +20,9 @@ namespace Jalvabex.Sports.UI.Views.NewsPage.List
         public TopicNewsPage()
         {
             this.InitializeComponent();
+            // Cached so that Back from a page opened here keeps what was loaded; OnNavigatedFrom
+            // turns the cache off only on Back.
+            this.NavigationCacheMode = NavigationCacheMode.Required;
         }
 
         protected override void OnNavigatedTo(NavigationEventArgs e)
@@ -31,6 +34,15 @@ namespace Jalvabex.Sports.UI.Views.NewsPage.List
             var vm = new TopicNewsViewModel();
             vm.SetPageParams(e.Parameter);
             newsListCtrl.DataContext = vm;
+        }
+
+        protected override void OnNavigatedFrom(NavigationEventArgs e)
+        {
+            if (e.NavigationMode == NavigationMode.Back)
+            {
+                NavigationCacheMode = NavigationCacheMode.Disabled;
+            }
+            base.OnNavigatedFrom(e);
         }
     }
 }

@@ -15,6 +15,9 @@ namespace Jalvabex.Sports.UI.Views.Team.Detail
         public TeamDetailPage()
         {
             this.InitializeComponent();
+            // Cached so that Back from a page opened here keeps what was loaded; OnNavigatedFrom
+            // turns the cache off only on Back.
+            this.NavigationCacheMode = NavigationCacheMode.Required;
         }
 
         protected override void OnNavigatedTo(NavigationEventArgs e)
@@ -26,6 +29,15 @@ namespace Jalvabex.Sports.UI.Views.Team.Detail
             var team = new TeamDetailModel((TeamModel)e.Parameter);
             DataContext = new SharedTeamDetailViewModel() { Team = team };
             matchListCtrl.DataContext = new SharedMatchListViewModel() { MatchLoader = new MatchByTeamLoader(team.TeamId) };
+        }
+
+        protected override void OnNavigatedFrom(NavigationEventArgs e)
+        {
+            if (e.NavigationMode == NavigationMode.Back)
+            {
+                NavigationCacheMode = NavigationCacheMode.Disabled;
+            }
+            base.OnNavigatedFrom(e);
         }
     }
 }
