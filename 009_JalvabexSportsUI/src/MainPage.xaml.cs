@@ -170,9 +170,6 @@ namespace Jalvabex.Sports.UI
                 this.hotMatchCtrl.DataContext = new SharedMatchListViewModel() { MatchLoader = new MatchByDateLoader(date) };
                 this.dateSelectCtrl.Visibility = Visibility.Collapsed;
                 this.BottomAppBar.Visibility = Visibility.Visible;
-                // Visibility is restored before the await, so the picker closes even while the
-                // refresh is still running.
-                await this.hotMatchCtrl.Refresh();
             };
 
             this.hotMatchCtrl.ShowCalendarAction = () =>

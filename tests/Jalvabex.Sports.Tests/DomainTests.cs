@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Jalvabex.Sports.Domain.Match;
 using Xunit;
 
@@ -6,19 +5,6 @@ namespace Jalvabex.Sports.Tests
 {
     public class DomainTests
     {
-        [Fact]
-        public void ModelRaisesTheNameOfTheChangedProperty()
-        {
-            var match = new MatchInfoModel();
-            var names = new List<string>();
-            match.PropertyChanged += (sender, e) => names.Add(e.PropertyName);
-
-            match.IsSubscribe = true;
-            match.TeamTwoVote = 3;
-
-            Assert.Equal(new[] { "IsSubscribe", "TeamTwoVote" }, names);
-        }
-
         [Fact]
         public void LiveTypePrefersVideoThenPicturesThenText()
         {

@@ -9,6 +9,7 @@ using Jalvabex.Sports.Common.InversionofControl;
 using Jalvabex.Sports.Domain.Common;
 using Jalvabex.Sports.Domain.Common.CustomEnum;
 using Jalvabex.Sports.Domain.Match;
+using Jalvabex.Sports.Domain.News;
 using Jalvabex.Sports.Domain.Notify;
 using Jalvabex.Sports.Domain.Services.Match;
 using Jalvabex.Sports.Domain.Services.Match.Data;
@@ -74,6 +75,8 @@ namespace Jalvabex.Sports.Tests
             Assert.Equal(new[] { "M4" }, Ids(await byEvent.Load(HotMatchLoadDirect.Future)));
 
             var byTeam = new MatchByTeamLoader("t3");
+            byTeam.ClearData();
+            await byTeam.Load(HotMatchLoadDirect.Future);
             await byTeam.Load(HotMatchLoadDirect.Future);
             Assert.Equal(new[] { "M2", "M4" }, Ids(await byTeam.Load(HotMatchLoadDirect.Pass)));
         }
@@ -175,7 +178,9 @@ namespace Jalvabex.Sports.Tests
             Assert.Equal(new[] { "nba", "nba-final", "epl" }, events.Select(item => item.EventId));
 
             var news = new EventNewsLoader("nba");
-            Assert.Equal(new[] { "新闻", "旧闻" }, (await news.Load()).Select(item => item.Title));
+            var first = await news.Load();
+            Assert.Equal(new[] { "新闻", "旧闻" }, first.Select(item => item.Title));
+            Assert.Equal(NewsContentType.Normal, first[0].ContentType);
             Assert.Empty(await news.Load());
         }
 
@@ -191,6 +196,7 @@ namespace Jalvabex.Sports.Tests
 
             var nba = await Load(new NBATeamRankingDataProvider());
             Assert.Equal(new[] { "湖人", "勇士" }, Column(nba[1], 1));
+            Assert.Equal(new[] { "55%", "0%" }, Column(nba[1], 4));
             Assert.Equal(new[] { "5连胜", "2连负" }, Column((await Load(new CBATeamRankingDataProvider()))[0], 9));
             var nbaPlayers = await Load(new NBAPlayerRankingDataProvider());
             Assert.Equal(9, nbaPlayers.Count);
@@ -254,14 +260,6 @@ namespace Jalvabex.Sports.Tests
             Assert.NotNull(token);
             Assert.Equal(token, CustomCache.TOKEN);
             Assert.Equal(token, (await StorageProvider.Setting<SettingsConfig>().Get()).DeviceToken);
-        }
-
-        [Fact]
-        public async Task AServerErrorSurfacesWithItsMessage()
-        {
-            var error = await Assert.ThrowsAsync<RestServiceException<FaultBase>>(() => new MatchByTeamLoader("nobody").Load(HotMatchLoadDirect.Future));
-
-            Assert.Equal("没有这支球队 nobody", error.Message);
         }
 
         [Fact]

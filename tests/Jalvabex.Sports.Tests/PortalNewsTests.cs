@@ -32,8 +32,9 @@ namespace Jalvabex.Sports.Tests
             Assert.Equal(new[] { "b1" }, first[0].BannerSource.Select(news => news.Id));
             Assert.Equal(new[] { "n1", "n2" }, first.Skip(1).Select(news => news.Id));
             Assert.Equal(3, first[1].Comment.TotalCount);
-            Assert.Equal(new[] { "n3" }, second.Select(news => news.Id));
+            Assert.Equal(new[] { "n3", "n4" }, second.Select(news => news.Id));
             Assert.Equal(NewsContentType.Video, second[0].ContentType);
+            Assert.Equal(NewsContentType.Topic, second[1].ContentType);
         }
 
         [Fact]

@@ -15,6 +15,7 @@ namespace Jalvabex.Sports.Domain.News
         Text = NormalType,
         CommonText = NormalType,
         SportsPicWithNews = NormalType,
+        Live = NormalType,
 
         //视频新闻
         VideoType = 2,
@@ -30,7 +31,6 @@ namespace Jalvabex.Sports.Domain.News
         TopicType = 108,
         Topic = TopicType,
         Special = TopicType,
-        Live = TopicType,
         TopicPhotoCls = TopicType,
 
         //视频摘要新闻

@@ -67,7 +67,7 @@ namespace Jalvabex.Sports.Domain.Services.Match
                     data.NameCn,
                     data.Wins,
                     data.Losses,
-                    (data.WinsLosseesPercent*100)+"%",
+                    (data.WinsLosseesPercent*100).ToString("0.##")+"%",
                     data.Number,
                     (data.Games + data.KindCn)
                 });

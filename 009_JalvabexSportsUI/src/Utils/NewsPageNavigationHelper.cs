@@ -20,8 +20,8 @@ namespace Jalvabex.Sports.UI.Utils
         }
 
         /// <summary>
-        /// Id means different things per type: a news url for normal, video and topic news, a slide
-        /// url for picture news, and an English topic title for personal topics.
+        /// Id means different things per type: a news url for normal, video, topic and VideoCls
+        /// news, a slide url for picture news, and an English topic title for personal topics.
         /// </summary>
         public static void Navigate(NewsContentType newsType, string Id)
         {

@@ -145,9 +145,7 @@ namespace Jalvabex.Sports.Domain.Services.Match.Loader
         /// </summary>
         private void SetLoadDate()
         {
-            // The future start moves only when there are at least two groups; with a single group
-            // it keeps its old value.
-            if (this.MatchGroupList.Count > 1)
+            if (this.MatchGroupList.Count > 0)
             {
                 // The next future page starts the day after the last group, for example a last
                 // group on 2020-05-10 gives 2020-05-11. Parsing follows the current culture, and

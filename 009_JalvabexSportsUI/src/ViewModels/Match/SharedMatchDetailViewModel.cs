@@ -61,8 +61,10 @@ namespace Jalvabex.Sports.UI.ViewModels.Match
         public async Task LoadVotes()
         {
             var vote = await voteServices.LoadTeamVote(MatchViewModel.CurrentMatch.Id);
-            MatchViewModel.CurrentMatch.TeamOneVote = vote.Item1;
-            MatchViewModel.CurrentMatch.TeamTwoVote = vote.Item2;
+            // NBA votes go out with the teams swapped (VoteTeam), so they are read back swapped.
+            var isNba = MatchViewModel.CurrentMatch.LeagueType == "NBA";
+            MatchViewModel.CurrentMatch.TeamOneVote = isNba ? vote.Item2 : vote.Item1;
+            MatchViewModel.CurrentMatch.TeamTwoVote = isNba ? vote.Item1 : vote.Item2;
             MatchViewModel.CurrentMatch.TotalVote = MatchViewModel.CurrentMatch.TeamOneVote + MatchViewModel.CurrentMatch.TeamTwoVote;
         }
 

@@ -29,10 +29,7 @@ namespace Jalvabex.Sports.UI.Views.MatchEvent
             if (e.NavigationMode == Windows.UI.Xaml.Navigation.NavigationMode.New)
             {
                 var r = Window.Current.Content as Frame;
-                if (r.BackStackDepth > 0)
-                {
-                    r.BackStack.RemoveAt(r.BackStackDepth - 1);
-                }
+                r.BackStack.RemoveAt(r.BackStackDepth - 1);
             }
 
             // On Back the cached control keeps its event, so the parameter is only read on other

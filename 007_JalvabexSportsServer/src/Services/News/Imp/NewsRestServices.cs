@@ -346,7 +346,7 @@ namespace Jalvabex.Sports.Server.Services.News.Imp
                 case "slide": return NewsContentType.Image;
                 case "video": return NewsContentType.Video;
                 case "101": return NewsContentType.GoalVideo;
-                case "108": return NewsContentType.Live;
+                case "108": return NewsContentType.TopicType;
                 // These known codes have no model type of their own and end up as Empty, the same
                 // as any unknown value.
                 case "102":
