@@ -99,5 +99,32 @@ namespace Jalvabex.Sports.Tests
             Assert.Equal("value3", await CacheManager.Cache(loader, null, new List<string> { "page 2" }, key));
             Assert.Equal(3, calls);
         }
+
+        [Fact]
+        public async Task CacheLoadsAValueTypeOnceAndForgetsRemovedEntriesAfterAReload()
+        {
+            await CacheStorage.Instance.Init(new CacheStorageSaverImp());
+            var calls = 0;
+            var key = new List<string> { Guid.NewGuid().ToString() };
+
+            Assert.Equal(1, await CacheManager.Cache(() => Task.FromResult(++calls), null, null, key));
+            Assert.Equal(1, await CacheManager.Cache(() => Task.FromResult(++calls), null, null, key));
+            await Task.Delay(200);
+            CacheManager.RemoveCache(keys => keys != null && keys.Count == 1 && keys[0] == key[0]);
+            await Task.Delay(200);
+
+            var reloaded = new CacheStorage();
+            await reloaded.Init(new CacheStorageSaverImp());
+            Assert.DoesNotContain(reloaded.Caches, c => c.CackeKey.Keys != null && c.CackeKey.Keys.Contains(key[0]));
+        }
+
+        [Fact]
+        public async Task ReadStringAsyncReadsFromThePositionToTheEnd()
+        {
+            var stream = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes("## abc"));
+            stream.Position = 3;
+
+            Assert.Equal("abc", await Jalvabex.Sports.Common.Extensions.StreamExtensions.ReadStringAsync(stream));
+        }
     }
 }

@@ -45,7 +45,7 @@ namespace Jalvabex.Sports.Common.Cache
             if (cacheStrategy.IsCache && cacheStrategy.IsUseCacheData)
             {
                 var cacheResult = this.GetCache<T>(param, cacheKey);
-                if (cacheResult != null)
+                if (!EqualityComparer<T>.Default.Equals(cacheResult, default(T)))
                 {
                     return cacheResult;
                 }
@@ -169,6 +169,7 @@ namespace Jalvabex.Sports.Common.Cache
 
             for (int i = orderedCaches.Count - 1; i > 0; i--)
             {
+                this.cacheStorage.Caches.Remove(orderedCaches[i]);
                 this.cacheStorage.RemoveCache(orderedCaches[i].Guid);
             }
 
@@ -245,6 +246,7 @@ namespace Jalvabex.Sports.Common.Cache
             foreach (var cacheItem in cacheItems)
             {
                 this.cacheStorage.Caches.Remove(cacheItem);
+                this.cacheStorage.RemoveCache(cacheItem.Guid);
             }
         }
     }

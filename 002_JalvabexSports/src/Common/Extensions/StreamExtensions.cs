@@ -15,8 +15,12 @@ namespace Jalvabex.Sports.Common.Extensions
         public static async Task<string> ReadStringAsync(this Stream stream)
         {
             var contentBytes = new Byte[stream.Length];
-            await stream.ReadAsync(contentBytes, 0, (int)stream.Length);
-            var result = EncodingHelper.CurrentEncoding.GetString(contentBytes, 0, contentBytes.Length);
+            int count = 0, read;
+            while (count < contentBytes.Length && (read = await stream.ReadAsync(contentBytes, count, contentBytes.Length - count)) > 0)
+            {
+                count += read;
+            }
+            var result = EncodingHelper.CurrentEncoding.GetString(contentBytes, 0, count);
             return result;
         }
 
