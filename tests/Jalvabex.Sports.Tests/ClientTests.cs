@@ -88,14 +88,18 @@ namespace Jalvabex.Sports.Tests
         }
 
         [Fact]
-        public async Task PostSendsTheParametersAsAForm()
+        public async Task PostSendsTheParametersAsAFormAgainAfterAFailure()
         {
             var request = Request(1);
             request.Type = RestRequestType.Post;
+            request.IsVerify = true;
+            server.Reply = "{\"result\":{\"status\":{\"code\":3,\"msg\":\"busy\"}}}";
+            await Assert.ThrowsAsync<RestServiceException<FaultBase>>(() => Client().Message<string>(request));
 
+            server.Reply = "{\"result\":{\"status\":{\"code\":0,\"msg\":\"\"}}}";
             await Client().Message<string>(request);
 
-            Assert.Equal("http://platform.newsportal.example/news page&len&CacheParam", server.Urls[0]);
+            Assert.Equal("http://platform.newsportal.example/news page&len&CacheParam", server.Urls[1]);
             Assert.Equal(2, request.ParamDic.Count);
         }
 

@@ -84,8 +84,8 @@ namespace Jalvabex.Sports.Tests
         {
             var service = new CommentRestService();
 
-            await service.PostComment("post", "好球");
-            var posted = (await service.LoadNewsCommentsListAsync(1, "post")).CmntList.Single(comment => comment.Content == "好球");
+            await service.PostComment("post", "好球 #1 & 加油");
+            var posted = (await service.LoadNewsCommentsListAsync(1, "post")).CmntList.Single(comment => comment.Content == "好球 #1 & 加油");
             await service.PostComment("post", "同感", posted.Mid);
 
             var list = await service.LoadNewsCommentsListAsync(1, "post");

@@ -131,11 +131,11 @@ namespace Jalvabex.Sports.Server.Common.Imp
             {
                 paramDic = new Dictionary<string, object>();
             }
-            // The caller's dictionary gets this entry added and then removed; an existing
-            // CacheParam key makes Add throw, and a failed request leaves the entry behind.
+            // The caller's dictionary gets this entry set and then removed; a failed request leaves
+            // the entry behind, and a retry replaces it.
             if (!isCache)
             {
-                paramDic.Add("CacheParam", Guid.NewGuid().ToString());
+                paramDic["CacheParam"] = Guid.NewGuid().ToString();
             }
             foreach (var item in paramDic)
             {
@@ -199,7 +199,7 @@ namespace Jalvabex.Sports.Server.Common.Imp
             if (!isCache)
             {
                 // Same temporary CacheParam mutation of the caller's dictionary as in PostMessage.
-                paramDic.Add("CacheParam", Guid.NewGuid().ToString());
+                paramDic["CacheParam"] = Guid.NewGuid().ToString();
             }
             string parameters = string.Empty;
             foreach (var item in paramDic)
@@ -208,9 +208,9 @@ namespace Jalvabex.Sports.Server.Common.Imp
                 {
                     throw new ArgumentException("参数值不能是null");
                 }
-                // Keys and values are not URL-escaped, and every pair ends with "&", so the URL
+                // Values are URL-escaped, keys are not, and every pair ends with "&", so the URL
                 // ends with "&" (or with "?" when there are no parameters).
-                parameters += item.Key + "=" + item.Value.ToString() + "&";
+                parameters += item.Key + "=" + Uri.EscapeDataString(item.Value.ToString()) + "&";
             }
             if (url.EndsWith("?"))
             {

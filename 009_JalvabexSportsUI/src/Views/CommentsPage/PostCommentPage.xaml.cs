@@ -1,4 +1,3 @@
-using System;
 using GalaSoft.MvvmLight.Messaging;
 using Jalvabex.Sports.Common.UI;
 using Jalvabex.Sports.Server.Services.CommentService.Imp;
@@ -44,8 +43,7 @@ namespace Jalvabex.Sports.UI.Views.CommentsPage
                 NormalWarning.ShowNegligible("请输入评论内容");
                 return;
             }
-            // The comment goes out in a query string as given, so it is escaped here.
-            var status = await NormalWarning.DoBusyWork(() => new CommentRestService().PostComment(param.NewsId, Uri.EscapeDataString(content), param.ParentId ?? string.Empty));
+            var status = await NormalWarning.DoBusyWork(() => new CommentRestService().PostComment(param.NewsId, content, param.ParentId ?? string.Empty));
             if (status.Code != 0)
             {
                 NormalWarning.ShowNegligible(status.Msg);

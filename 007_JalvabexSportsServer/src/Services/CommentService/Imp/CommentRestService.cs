@@ -198,9 +198,9 @@ namespace Jalvabex.Sports.Server.Services.CommentService.Imp
                   newsId, parentId);
             // This call bypasses ClientProvider and sends a Referer header itself; the body is
             // decoded as UTF-8 before parsing.
-            var hc = new System.Net.Http.HttpClient();
+            using var hc = new System.Net.Http.HttpClient();
             hc.DefaultRequestHeaders.Add("Referer", "http://www.news-portal.example");
-            var response = await hc.GetAsync(url);
+            using var response = await hc.GetAsync(url);
             var result = await response.Content.ReadAsByteArrayAsync();
             var resultTemp = JsonConvert.DeserializeObject<JsonResponse<PostCommentResult>>(Encoding.UTF8.GetString(result, 0, result.Length));
 

@@ -190,8 +190,8 @@ namespace Jalvabex.Sports.Server.Services.Match.Imp
             {
                 dict.Add("pub_time", lastNewsTime);
             }
-            dict.Add("news_type", "2%2C3");
-            dict.Add("level", "2%2C3&");
+            dict.Add("news_type", "2,3");
+            dict.Add("level", "2,3");
             dict.Add("zt", "1");
             RestRequest request = new RestRequest()
             {

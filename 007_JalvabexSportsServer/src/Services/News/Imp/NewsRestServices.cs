@@ -218,7 +218,7 @@ namespace Jalvabex.Sports.Server.Services.News.Imp
                     Title = dtoV.title,
                     Url = dtoV.url,
                     Image = string.IsNullOrEmpty(dtoV.img)?"ms-appx:///Assets/Images/News/new_pic_small.png":dtoV.img,
-                    ContentType = NewsContentType.Text,
+                    ContentType = GetTopicNewsContentType(dtoV),
                     CreatedateTime = dtoV.createtime
                 });
             }
@@ -236,7 +236,7 @@ namespace Jalvabex.Sports.Server.Services.News.Imp
             }
             else if (url.StartsWith("http://slide"))
             {
-                contenttype = NewsContentType.Video;
+                contenttype = NewsContentType.Slide;
             }
             else if (url.StartsWith("http://blog"))
             {
