@@ -123,12 +123,12 @@ namespace Jalvabex.Sports.UI
 
 
         /// <summary>
-        /// A relative URL is accepted by the Uri constructor. Play is called right after the source
-        /// is set, before the media opens.
+        /// A relative URL is taken from the app package (ms-appx:///), since the media source needs
+        /// an absolute Uri. Play is called right after the source is set, before the media opens.
         /// </summary>
         public void Play(string url)
         {
-            mp.Source = (new Uri(url, UriKind.RelativeOrAbsolute));
+            mp.Source = (new Uri(new Uri("ms-appx:///"), url));
             mp.Play();
         }
 

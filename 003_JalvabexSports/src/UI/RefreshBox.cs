@@ -84,8 +84,8 @@ namespace Jalvabex.Sports.UI
         public static readonly DependencyProperty EmptyHolderProperty = DependencyProperty.Register("EmptyHolder", typeof(DataTemplate), typeof(RefreshBox), new PropertyMetadata((object)null));
         public static readonly DependencyProperty LoadingHolderProperty = DependencyProperty.Register("LoadingHolder", typeof(DataTemplate), typeof(RefreshBox), new PropertyMetadata((object)null));
         public static readonly DependencyProperty FailedHolderProperty = DependencyProperty.Register("FailedHolder", typeof(DataTemplate), typeof(RefreshBox), new PropertyMetadata((object)null));
-        public static readonly DependencyProperty IsLoadingProperty = DependencyProperty.Register("IsLoading", typeof(bool), typeof(RefreshBox), new PropertyMetadata((object)false));
-        public static readonly DependencyProperty IsFailedProperty = DependencyProperty.Register("IsFailed", typeof(bool), typeof(RefreshBox), new PropertyMetadata((object)false));
+        public static readonly DependencyProperty IsLoadingProperty = DependencyProperty.Register("IsLoading", typeof(bool), typeof(RefreshBox), new PropertyMetadata((object)false, (d, e) => ((RefreshBox)d).SetHolderSafe()));
+        public static readonly DependencyProperty IsFailedProperty = DependencyProperty.Register("IsFailed", typeof(bool), typeof(RefreshBox), new PropertyMetadata((object)false, (d, e) => ((RefreshBox)d).SetHolderSafe()));
         public static readonly DependencyProperty IsHorizontalScrollProperty = DependencyProperty.Register("IsHorizontalScroll", typeof(bool), typeof(RefreshBox), new PropertyMetadata((object)true));
         private ScrollViewer innerScrollViewer;
         private Grid rootGrid;
@@ -253,14 +253,14 @@ namespace Jalvabex.Sports.UI
 
         /// <summary>
         /// Returns a predicate rather than a bool so the caller can read the offset later.
-        /// Horizontal mode is tested first, so a viewer that can scroll both ways is treated as
-        /// horizontal. If neither direction can scroll, an exception is thrown.
+        /// A viewer that can scroll both ways is treated as vertical, as in ChangeView and
+        /// GetOffset. If neither direction can scroll, an exception is thrown.
         /// </summary>
         private Func<bool> CheckLoadMoreFooter()
         {
             Func<bool> func1 = null;
             Func<bool> func2 = null;
-            if (CheckIsHorizontal())
+            if (CheckIsHorizontal() && !CheckIsVertical())
             {
                 if (func1 == null)
                 {
@@ -298,7 +298,7 @@ namespace Jalvabex.Sports.UI
         {
             Func<bool> func1 = null;
             Func<bool> func2 = null;
-            if (CheckIsHorizontal())
+            if (CheckIsHorizontal() && !CheckIsVertical())
             {
                 if (func1 == null)
                 {
@@ -411,8 +411,8 @@ namespace Jalvabex.Sports.UI
             if (childrenCount != 0)
             {
                 innerScrollViewer = (VisualTreeHelper.GetChild(innerListView, 0) as Border).Child as ScrollViewer;
-                // Each successful call here adds another ViewChanged handler to the viewer it
-                // finds.
+                // The handler is removed before it is added, so repeated calls leave one.
+                innerScrollViewer.ViewChanged -= new EventHandler<ScrollViewerViewChangedEventArgs>(scrollViewer_ViewChanged);
                 innerScrollViewer.ViewChanged += new EventHandler<ScrollViewerViewChangedEventArgs>(scrollViewer_ViewChanged);
                 SetScrollViewerHorizentalScroll();
                 SetHolderSafe();
@@ -628,7 +628,8 @@ namespace Jalvabex.Sports.UI
         /// Runs one edge load at a time, guarded by the private isLoading field rather than the
         /// IsLoading property, so scroll loads never show the full-screen loading placeholder. The
         /// flag is cleared on every path that gets past the guard: after a load, after a network
-        /// failure, or when the edge check fails.
+        /// failure, after any other failure (which goes on to the app's exception handling), or
+        /// when the edge check fails. An edge with no handler loads nothing.
         /// </summary>
         private async Task ControlLoadMore(bool isHeader)
         {
@@ -660,7 +661,10 @@ namespace Jalvabex.Sports.UI
                     await Task.Delay(500);
                     try
                     {
-                        await func();
+                        if (func != null)
+                        {
+                            await func();
+                        }
                     }
                     catch (NetworkBrokenException)
                     {
@@ -672,6 +676,12 @@ namespace Jalvabex.Sports.UI
                         isLoading = false;
                         HandlerNetworkException();
                         return;
+                    }
+                    catch (Exception)
+                    {
+                        loadMoreControl.Normal();
+                        isLoading = false;
+                        throw;
                     }
                     // Waits again before scrolling so that items added by the handler are laid out
                     // and the ScrollableHeight or ScrollableWidth values used next include them.
