@@ -209,6 +209,18 @@ namespace Jalvabex.Sports.Tests
         [Fact]
         public async Task HomeTeamSignInExperienceAndRank()
         {
+            var closed = new TcpListener(IPAddress.Loopback, 0);
+            closed.Start();
+            HttpClient.DefaultProxy = new WebProxy("http://" + closed.LocalEndpoint);
+            closed.Stop();
+            try
+            {
+                await Assert.ThrowsAsync<NetworkBrokenNotFound2Exception>(() => HomeTeamServices.Instance.GetHomeTeam());
+            }
+            finally
+            {
+                HttpClient.DefaultProxy = new WebProxy(portal.Server.Url);
+            }
             Assert.Equal("M3", (await HomeTeamServices.Instance.GetHomeTeam()).Single(team => team.Id == "t1").MatchInfo.Id);
 
             var signed = new TeamDetailModel { TeamId = "t3", Type = TeamTypeEnum.Football, IsHomeTeam = true };
@@ -217,6 +229,7 @@ namespace Jalvabex.Sports.Tests
             await sign.LoadExpAndRank(signed);
 
             Assert.True(await sign.IsSignTeam(TeamTypeEnum.Football));
+            Assert.True(await HomeTeamServices.Instance.IsHomeTeam("t3"));
             Assert.Equal(new[] { "10", "1", "1", "21" }, new[] { signed.Exp, signed.Level, signed.Rank, signed.SignNumber });
         }
 

@@ -28,27 +28,28 @@ namespace Jalvabex.Sports.Domain.Services.Team
         {
             if (this.homeTeam == null)
             {
-                // The list is assigned before the awaits, so a concurrent call sees it non-null
-                // but possibly still empty.
-                homeTeam = new List<TeamModel>();
+                // The list is kept only once it is loaded, so a failed load is tried again and a
+                // concurrent call loads its own list rather than seeing a half-filled one.
+                var teams = new List<TeamModel>();
                 var result = await teamRest.LoadHomeTeam();
                 foreach (var key in result.DataDic.Keys)
                 {
-                    this.homeTeam.Add(DTOToModelServices.HomeTeamDTOToModel(result.DataDic[key]));
+                    teams.Add(DTOToModelServices.HomeTeamDTOToModel(result.DataDic[key]));
                 }
                 // Match info is loaded only for teams loaded here, not for ones added later.
-                await TeamMatchServices.Instance.LoadTeamMatchInfo(this.homeTeam);
+                await TeamMatchServices.Instance.LoadTeamMatchInfo(teams);
+                this.homeTeam = teams;
             }
             return this.homeTeam;
         }
 
         /// <summary>
-        /// Does not update the cached list, so IsHomeTeam keeps returning the old answer until the
-        /// cache is rebuilt.
+        /// Drops the cached list, so the next read loads the new home team.
         /// </summary>
-        public async void SetHomeTeam(string teamId)
+        public async Task SetHomeTeam(string teamId)
         {
             await teamRest.SetHomeTeam(teamId);
+            this.homeTeam = null;
         }
 
         /// <summary>

@@ -63,7 +63,7 @@ namespace Jalvabex.Sports.Domain.Services.Team
         {
             // The team is made the home team before experience is loaded, because LoadExp asks for
             // home-team experience.
-            await this.rest.SetHomeTeam(team.TeamId);
+            await HomeTeamServices.Instance.SetHomeTeam(team.TeamId);
             await this.SaveSignRecord(team);
             await this.LoadExp(team);
             // Set only after every awaited step completes; if any throws, the flag stays false.

@@ -54,12 +54,12 @@ namespace Jalvabex.Sports.Domain.Services.Match.Data
             }
             if (dto.RecentMatchList != null && dto.RecentMatchList[dto.Info.Team2Id].Length > 0)
             {
-                // The second team's table sets IsShowHeader to false, so both teams' recent
-                // results appear under a single 近期战绩 header.
+                // The second team's table hides its header when the first team's table shows it, so
+                // both teams' recent results appear under a single 近期战绩 header.
                 data.Add(new MatchDataModel()
                 {
                     Header = "近期战绩",
-                    IsShowHeader = false,
+                    IsShowHeader = dto.RecentMatchList[dto.Info.Team1Id].Length == 0,
                     Team = dto.Info.Team2,
                     Data = GenerateCommonDataList(dto.RecentMatchList[dto.Info.Team2Id])
                 });
@@ -80,7 +80,7 @@ namespace Jalvabex.Sports.Domain.Services.Match.Data
                 data.Add(new MatchDataModel()
                 {
                     Header = "未来比赛",
-                    IsShowHeader = false,
+                    IsShowHeader = dto.FutureMatchList[dto.Info.Team1Id].Length == 0,
                     Team = dto.Info.Team2,
                     Data = GenerateCommonDataList(dto.FutureMatchList[dto.Info.Team2Id])
                 });
@@ -332,7 +332,7 @@ namespace Jalvabex.Sports.Domain.Services.Match.Data
             if (dto.Status.Code != 0 || dto.Data == null)
                 return result;
             // The guest team is added first and carries the visible header. The host table follows
-            // with its header hidden, so both share 球员统计.
+            // with its header hidden, so both share 球员统计; alone, it shows the header itself.
             if (dto.Data.Guest != null && dto.Data.Guest.PlayerList!=null && dto.Data.Guest.PlayerList.Length > 0)
             {
                 MatchDataModel guestPlayer = GenerateBasketballPlayerData(dto.Data.Guest);
@@ -344,7 +344,7 @@ namespace Jalvabex.Sports.Domain.Services.Match.Data
             {
                 MatchDataModel hostPlayer = GenerateBasketballPlayerData(dto.Data.Host);
                 hostPlayer.Header = "球员统计";
-                hostPlayer.IsShowHeader = false;
+                hostPlayer.IsShowHeader = result.Count == 0;
                 result.Add(hostPlayer);
             }
             return result;
