@@ -53,8 +53,12 @@ namespace Jalvabex.Sports.UI.Views
         private async void SetImageControl()
         {
             // Called from both the template and data context paths; the second caller to arrive is
-            // the one that loads the image.
-            if (!isAppliedTemplate || !isDataContextChanged || item.Image == null) return;
+            // the one that loads the image. The previous item's picture is cleared first, and a
+            // download that ends after the item changed is dropped.
+            if (!isAppliedTemplate || !isDataContextChanged) return;
+            imageControl.Source = null;
+            if (item.Image == null) return;
+            var current = item;
             try
             {
                 // Packaged images are loaded directly, and any other address is downloaded through
@@ -62,11 +66,15 @@ namespace Jalvabex.Sports.UI.Views
                 if (item.Image.StartsWith("ms-appx:///"))
                     imageControl.Source = new BitmapImage(new Uri(item.Image));
                 else
-                    imageControl.Source = await ClientProvider.DownloadPic(new Jalvabex.Sports.Server.Common.RequestModel.RestRequest
+                {
+                    var source = await ClientProvider.DownloadPic(new Jalvabex.Sports.Server.Common.RequestModel.RestRequest
                     {
                         Url = item.Image,
                         IsCache = true
                     });
+                    if (current == item)
+                        imageControl.Source = source;
+                }
             }
             catch (Exception) { }
         }

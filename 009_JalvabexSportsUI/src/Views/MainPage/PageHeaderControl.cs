@@ -96,14 +96,15 @@ namespace Jalvabex.Sports.UI.Views.MainPage
         }
 
         /// <summary>
-        /// The order matters: template parts have to be fetched before the stored title and avatar
-        /// visibility can be pushed to them.
+        /// The order matters: template parts have to be fetched before the stored title, assist
+        /// text and avatar visibility can be pushed to them.
         /// </summary>
         protected override void OnApplyTemplate()
         {
             base.OnApplyTemplate();
             GetControls();
             SetPageHeader();
+            SetHeaderAssist();
             ShowOrHideAvatar();
             CheckAppIsLogin();
         }

@@ -32,9 +32,10 @@ namespace Jalvabex.Sports.UI.Views.SettingsPage
                 (sender, args) =>
                 {
                     // Rebuilds the default share text whenever a new ShareService is assigned as
-                    // DataContext.
+                    // DataContext; OnApplyTemplate fills it when the template comes later.
                     shareService = DataContext as ShareService;
-                    textBlockContent.Text = shareService.GenerateShareText();
+                    if (shareService != null && textBlockContent != null)
+                        textBlockContent.Text = shareService.GenerateShareText();
                 };
         }
 
@@ -42,9 +43,10 @@ namespace Jalvabex.Sports.UI.Views.SettingsPage
         {
             base.OnApplyTemplate();
 
-            // The content box is bound only here, so Share and the DataContext handler need the
-            // template applied first.
+            // The content box is bound only here, so Share needs the template applied first.
             textBlockContent = GetTemplateChild("shareContent") as TextBox;
+            if (shareService != null)
+                textBlockContent.Text = shareService.GenerateShareText();
         }
 
         /// <summary>

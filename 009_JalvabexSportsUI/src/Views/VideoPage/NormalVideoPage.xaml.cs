@@ -35,8 +35,13 @@ namespace Jalvabex.Sports.UI.Views.VideoPage
 
         private async void Temp(NavigationEventArgs e)
         {
-            // Playback starts 4 seconds after arrival; the parameter must be the video URL string.
+            // Playback starts 4 seconds after arrival, unless the page has been left by then; the
+            // parameter must be the video URL string.
             await Task.Delay(4000);
+            if (Frame.Content != this)
+            {
+                return;
+            }
             var vURL = (string) e.Parameter;
             picSwiping.Play(vURL);
         }

@@ -19,7 +19,7 @@ namespace Jalvabex.Sports.UI.WorkerServices.Notifications
             var notifyServices = new NotifyServices();
             var models = await notifyServices.LoadNotifyModels();
             NotificationShower shower = new NotificationShower();
-            // A null result from the service throws here and ends RunOnce.
+            // A null result from the service throws here and ends this run.
             foreach (NotifyModel model in models)
             {
 
@@ -35,10 +35,16 @@ namespace Jalvabex.Sports.UI.WorkerServices.Notifications
 
         public async Task RunLoop()
         {
-            // Never returns; an exception from RunOnce ends the loop for good.
+            // Never returns; a run that fails is skipped and polling goes on.
             while (true)
             {
-                await RunOnce();
+                try
+                {
+                    await RunOnce();
+                }
+                catch (Exception)
+                {
+                }
                 // The 10 seconds count from the end of each run, so runs never overlap.
                 await Task.Delay(new TimeSpan(0, 0, 10));//延迟10s
             }

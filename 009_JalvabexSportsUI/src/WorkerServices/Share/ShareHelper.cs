@@ -6,6 +6,7 @@ using Jalvabex.Sports.Domain.Services.Share;
 using Jalvabex.Sports.Common.Network;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml;
+using Windows.UI.Xaml.Navigation;
 using Jalvabex.Sports.UI.Views.SettingsPage;
 using Jalvabex.Sports.UI.Messages.Share;
 using Jalvabex.Sports.Common.UI.Navigation;
@@ -37,9 +38,27 @@ namespace Jalvabex.Sports.UI.WorkerServices.Share
             {
                 // Subscribe before navigating so the login event is not missed.
                 UserInfo.Instance.LoginedEvent += this.Logined;
+                frame.Navigated += this.Frame_Navigated;
                 NavigationHelper.Navigate(typeof(LoginPage));
             }
 
+        }
+
+        /// <summary>
+        /// Back on the page that started the share: without a login (the user backed out of the
+        /// login page) the pending share is dropped, so a later login does not start it.
+        /// </summary>
+        private void Frame_Navigated(object sender, NavigationEventArgs e)
+        {
+            if (e.Content == null || e.Content.GetType() != page.GetType())
+            {
+                return;
+            }
+            frame.Navigated -= this.Frame_Navigated;
+            if (!UserInfo.Instance.IsLogin)
+            {
+                UserInfo.Instance.LoginedEvent -= this.Logined;
+            }
         }
 
         private async void Logined()

@@ -86,10 +86,11 @@ namespace Jalvabex.Sports.UI.Views.Match.Data
                 this.fullGrid.Children.Add(layout.Item1);
                 Grid.SetColumn(layout.Item1, 0);
             }
-            // Item2 goes into whichever template part exists: the ScrollViewer, the Grid, or both.
+            // Item2 goes into the ScrollViewer when the template has one, else into the Grid; one
+            // element cannot have two parents.
             if (this.svRest != null)
                 this.svRest.Content = layout.Item2;
-            if (this.gridRest != null)
+            else if (this.gridRest != null)
             {
                 this.gridRest.Children.Add(layout.Item2);
             }

@@ -83,15 +83,18 @@ namespace Jalvabex.Sports.UI.Views.Match.List
         }
 
         /// <summary>
-        /// BindData returns early until an item exists; the template parts must be fetched before
-        /// it reaches them.
+        /// BindData returns early until both the item and the template parts exist. A flag that
+        /// arrives after the item has changed is dropped, since the newer item's own BindData
+        /// sets the images.
         /// </summary>
         private async void BindData()
         {
-            if (this.item == null)
+            if (this.item == null || this.gridVS == null)
             {
                 return;
             }
+            var current = this.item;
+            matchStatusExtra.Visibility = Visibility.Visible;
             // A blank or whitespace second team name means a single-team entry, shown with only
             // team one's flag.
             if (item.TeamTwoName == null || string.IsNullOrEmpty(item.TeamTwoName.Trim()))
@@ -102,16 +105,27 @@ namespace Jalvabex.Sports.UI.Views.Match.List
                 var req = new RestRequest() { Url = item.TeamOneflagSmallUrl, IsCache = true };
                 // Flags download with IsCache set; the awaits mean the score setup below runs only
                 // after the images arrive.
-                imgSingleTeam.Source = await ClientProvider.DownloadPic(req);
+                var flag = await ClientProvider.DownloadPic(req);
+                if (current != this.item)
+                {
+                    return;
+                }
+                imgSingleTeam.Source = flag;
             }
             else
             {
                 gridVS.Visibility = Visibility.Visible;
                 gridSingle.Visibility = Visibility.Collapsed;
                 var req = new RestRequest() { Url = item.TeamOneflagSmallUrl, IsCache = true };
-                imgTeamOne.Source = await ClientProvider.DownloadPic(req);
+                var flagOne = await ClientProvider.DownloadPic(req);
                 var request = new RestRequest() { Url = item.TeamTwoflagSmallUrl, IsCache = true };
-                imgTeamTwo.Source = await ClientProvider.DownloadPic(request);
+                var flagTwo = await ClientProvider.DownloadPic(request);
+                if (current != this.item)
+                {
+                    return;
+                }
+                imgTeamOne.Source = flagOne;
+                imgTeamTwo.Source = flagTwo;
             }
 
             if (this.TeamOneScore != null && this.TeamTwoScore != null)
@@ -151,8 +165,7 @@ namespace Jalvabex.Sports.UI.Views.Match.List
                     }
                     this.TeamOneScore.Foreground = finishedColor;
                     this.TeamTwoScore.Foreground = finishedColor;
-                    // The extra status line is hidden when blank; nothing here makes it visible
-                    // again.
+                    // The extra status line is hidden when blank; each bind starts with it shown.
                     if (item.StatusExtra == null || item.StatusExtra.Trim() == string.Empty)
                     {
                         matchStatusExtra.Visibility = Visibility.Collapsed;
