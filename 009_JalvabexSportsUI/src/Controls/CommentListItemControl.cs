@@ -133,9 +133,10 @@ namespace Jalvabex.Sports.UI.Controls
 
             //点赞相关
             var isSuccess = await service.PostVote(this.comment.NewsId, this.comment.Mid);
-            // The displayed count rises by one once the request completes, whatever its result.
-            // The text must parse as an integer.
-            agreeNum.Text = (int.Parse(agreeNum.Text) + 1).ToString();
+            // The displayed count rises by one only for a recorded vote. The text must parse as an
+            // integer.
+            if (isSuccess)
+                agreeNum.Text = (int.Parse(agreeNum.Text) + 1).ToString();
             var prompt = "";
 
             if (isSuccess)

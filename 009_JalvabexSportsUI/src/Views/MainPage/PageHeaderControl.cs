@@ -119,9 +119,12 @@ namespace Jalvabex.Sports.UI.Views.MainPage
             {
                 var restRequest = new RestRequest();
                 restRequest.Url = UserInfo.Instance.SmallPicUrl;
-                // With several calls in flight, whichever download finishes last decides the image
-                // shown.
-                avatarImage.Source = await ClientProvider.DownloadPic(restRequest);
+                // A download that ends after a logout or a change of user is dropped.
+                var source = await ClientProvider.DownloadPic(restRequest);
+                if (UserInfo.Instance.IsLogin && UserInfo.Instance.SmallPicUrl == restRequest.Url)
+                {
+                    avatarImage.Source = source;
+                }
             }
             else
             {
@@ -172,8 +175,9 @@ namespace Jalvabex.Sports.UI.Views.MainPage
                 this.headerAssistText = this.GetTemplateChild("headerAssistText") as TextBlock;
             }
 
-            // Registering here happens on every template application, and nothing in this class
-            // unregisters these handlers.
+            // Registering here happens on every template application, so the earlier handlers are
+            // dropped first.
+            Messenger.Default.Unregister(this);
             Messenger.Default.Register<GotUserInfoSuccessMessage>(this, m =>
         {
             CheckAppIsLogin();

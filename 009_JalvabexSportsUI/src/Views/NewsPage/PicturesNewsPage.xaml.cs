@@ -35,13 +35,14 @@ namespace Jalvabex.Sports.UI.Views.NewsPage
 
         protected override void OnNavigatedTo(Windows.UI.Xaml.Navigation.NavigationEventArgs e)
         {
-            // Registration and re-enabling the cache happen only on a fresh visit, so returning
-            // from the comment pages doesn't register twice.
+            // The cache is re-enabled only on a fresh visit. The success listener removes itself
+            // after each toast, so it is set again on every arrival, returns from the comment
+            // pages included.
             if (e.NavigationMode == NavigationMode.New)
             {
                 NavigationCacheMode = NavigationCacheMode.Required;
-                RegisterCommentSuccess();
             }
+            RegisterCommentSuccess();
             // Without a parameter, the existing commentId and pageParams stay in place.
             if (e.Parameter == null)
                 return;
@@ -66,7 +67,9 @@ namespace Jalvabex.Sports.UI.Views.NewsPage
 
         private void RegisterCommentSuccess()
         {
-            // The handler unregisters itself, so one registration shows at most one success toast.
+            // The handler unregisters itself, so one registration shows at most one success toast;
+            // a listener left from an earlier arrival is replaced, not doubled.
+            Messenger.Default.Unregister<PostCommentSuccessMessage>(this);
             Messenger.Default.Register<PostCommentSuccessMessage>(this, m =>
             {
                 NormalWarning.ShowNegligible("评论成功");

@@ -110,8 +110,9 @@ namespace Jalvabex.Sports.UI.Views.SettingsPage
 
         private async Task<bool> Login()
         {
-            // The same trimmed values that passed CheckIfCanLogin are sent to the service.
-            Task<bool> task = new LoginServices().Login(User.Text.Trim(), Pass.Password.Trim());
+            // The account name is sent trimmed, as CheckIfCanLogin read it; the password is sent as
+            // typed, since spaces can belong to it.
+            Task<bool> task = new LoginServices().Login(User.Text.Trim(), Pass.Password);
             var success = await task;
             return success;
         }

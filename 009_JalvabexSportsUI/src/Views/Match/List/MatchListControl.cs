@@ -68,7 +68,8 @@ namespace Jalvabex.Sports.UI.Views.Match.List
 
         /// <summary>
         /// Builds a new CommandBar each time the control becomes current, so button state is
-        /// rebuilt and selectMatchBtn is replaced; the toggle always starts on the hot-match label.
+        /// rebuilt and selectMatchBtn is replaced; the toggle starts on the label of the list not
+        /// shown.
         /// </summary>
         public void SetAppBar(Windows.UI.Xaml.Controls.Page mainPage)
         {
@@ -77,9 +78,9 @@ namespace Jalvabex.Sports.UI.Views.Match.List
             selectMatchBtn = new AppBarButton {
                 Icon = new BitmapIcon
                 {
-                    UriSource = new Uri("ms-appx:///Assets/Images/AppBar/home_cup_icon.png")
+                    UriSource = new Uri(IsMyMatchStatus ? "ms-appx:///Assets/Images/AppBar/home_hot_icon.png" : "ms-appx:///Assets/Images/AppBar/home_cup_icon.png")
                 },
-                Label = "我的比赛",
+                Label = IsMyMatchStatus ? "热门比赛" : "我的比赛",
             };
             // The button label doubles as the mode flag: while it reads the my-matches text, the
             // list is showing hot matches, so a click switches to subscribed ones.

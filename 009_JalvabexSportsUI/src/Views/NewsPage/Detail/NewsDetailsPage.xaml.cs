@@ -27,15 +27,18 @@ namespace Jalvabex.Sports.UI.Views.NewsPage.Detail
 
         protected override async void OnNavigatedTo(NavigationEventArgs e)
         {
-            if (e.NavigationMode == NavigationMode.Back)
-            {
-                return;
-            }
+            // The success listener removes itself after each toast, so it is set again on every
+            // arrival, replacing any listener left from an earlier one.
+            Messenger.Default.Unregister<PostCommentSuccessMessage>(this);
             Messenger.Default.Register<PostCommentSuccessMessage>(this, m =>
             {
                 NormalWarning.ShowNegligible("评论成功");
                 Messenger.Default.Unregister<PostCommentSuccessMessage>(this);
             });
+            if (e.NavigationMode == NavigationMode.Back)
+            {
+                return;
+            }
             vm.NewsUrl = e.Parameter.ToString();
             await NormalWarning.DoBusyWork(() => vm.LoadNewsDetailsData());
         }

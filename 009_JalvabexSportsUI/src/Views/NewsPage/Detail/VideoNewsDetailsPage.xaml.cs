@@ -28,12 +28,9 @@ namespace Jalvabex.Sports.UI.Views.NewsPage.Detail
 		{
 			base.OnNavigatedTo(e);
 
-			if (e.NavigationMode == NavigationMode.New)
-			{
-				// Registered only on a fresh visit, because returning from the post comment page
-				// arrives as Back.
-				RegisterCommentSuccess();
-			}
+			// Registered on every arrival, returns from the post comment page included, because
+			// the listener removes itself after each success.
+			RegisterCommentSuccess();
 
 			if (e.Parameter != null)
 			{
@@ -47,6 +44,8 @@ namespace Jalvabex.Sports.UI.Views.NewsPage.Detail
 
 		private void RegisterCommentSuccess()
 		{
+			// A listener left from an earlier arrival is replaced, not doubled.
+			Messenger.Default.Unregister<PostCommentSuccessMessage>(this);
 			Messenger.Default.Register<PostCommentSuccessMessage>(this, m =>
 			{
 				NormalWarning.ShowNegligible("评论成功");

@@ -51,12 +51,7 @@ namespace Jalvabex.Sports.UI.ViewModel.NewsPage.List.Item
                 return;
             }
             // The time row shows only when the item has neither comment nor video data.
-            // IsShowNewsTime is never reset to false, so once a recycled card shows the time, it
-            // keeps showing it.
-            if (item.Comment == null && item.Video == null)
-            {
-                IsShowNewsTime = true;
-            }
+            IsShowNewsTime = item.Comment == null && item.Video == null;
             // This check is always true, because a null item already returned above.
             if(item != null)
             {
@@ -139,15 +134,17 @@ namespace Jalvabex.Sports.UI.ViewModel.NewsPage.List.Item
         }
 
         /// <summary>
-        /// This is async void, so a download that fails cannot be caught by the caller. If the item
-        /// changes while a download is in progress, the earlier picture can arrive last and replace
-        /// the newer one.
+        /// This is async void, so a download that fails cannot be caught by the caller. The previous
+        /// item's picture is cleared first, and a picture that arrives after the item changed is
+        /// dropped.
         /// </summary>
         protected virtual async void SetImageControl()
         {
+            imageControl.Source = null;
+            var current = item;
             if(item != null && item.Image != null)
             {
-                imageControl.Source = await (new Func<Task<ImageSource>>(async () =>
+                var source = await (new Func<Task<ImageSource>>(async () =>
                     {
                         // Pictures packaged with the app load directly from the URI, and every
                         // other picture is fetched through ClientProvider with caching on.
@@ -157,6 +154,10 @@ namespace Jalvabex.Sports.UI.ViewModel.NewsPage.List.Item
                         }
                         return await ClientProvider.DownloadPic(new RestRequest() { Url = item.Image, IsCache = true });
                     }))();
+                if (current == item)
+                {
+                    imageControl.Source = source;
+                }
             }
         }
 
@@ -212,11 +213,14 @@ namespace Jalvabex.Sports.UI.ViewModel.NewsPage.List.Item
                             // "·".
                             typeStr += "·" + item.Video.VideoType;
                         }
-                        // When PlayTimes is empty, videoPanel is left as it was and is not
-                        // collapsed.
+                        // The play panel shows only when PlayTimes has a value.
                         if ((!string.IsNullOrEmpty(item.Video.PlayTimes)) && (item.Video.PlayTimes.Length > 0))
                         {
                             videoPanel.Visibility = Visibility.Visible;
+                        }
+                        else
+                        {
+                            videoPanel.Visibility = Visibility.Collapsed;
                         }
                     }
                     else
