@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using Jalvabex.Sports.Common.Cache;
 using Jalvabex.Sports.Common.Exceptions;
@@ -84,10 +85,12 @@ namespace Jalvabex.Sports.Tests
             Assert.False(center.Handle(new InvalidOperationException()));
         }
 
+        static readonly Task cacheReady = CacheStorage.Instance.Init(new CacheStorageSaverImp());
+
         [Fact]
         public async Task CacheReturnsTheStoredValueForTheSameKeyAndLoadsAgainForAnother()
         {
-            await CacheStorage.Instance.Init(new CacheStorageSaverImp());
+            await cacheReady;
             var calls = 0;
             Func<Task<string>> loader = () => Task.FromResult("value" + (++calls));
             var key = new List<string> { Guid.NewGuid().ToString() };
@@ -101,21 +104,28 @@ namespace Jalvabex.Sports.Tests
         }
 
         [Fact]
-        public async Task CacheLoadsAValueTypeOnceAndForgetsRemovedEntriesAfterAReload()
+        public async Task CacheLoadsAValueTypeOnceAndDeletesRemovedEntriesFromStorage()
         {
-            await CacheStorage.Instance.Init(new CacheStorageSaverImp());
+            await cacheReady;
             var calls = 0;
             var key = new List<string> { Guid.NewGuid().ToString() };
 
             Assert.Equal(1, await CacheManager.Cache(() => Task.FromResult(++calls), null, null, key));
             Assert.Equal(1, await CacheManager.Cache(() => Task.FromResult(++calls), null, null, key));
-            await Task.Delay(200);
-            CacheManager.RemoveCache(keys => keys != null && keys.Count == 1 && keys[0] == key[0]);
-            await Task.Delay(200);
 
-            var reloaded = new CacheStorage();
-            await reloaded.Init(new CacheStorageSaverImp());
-            Assert.DoesNotContain(reloaded.Caches, c => c.CackeKey.Keys != null && c.CackeKey.Keys.Contains(key[0]));
+            var guid = CacheStorage.Instance.Caches.Single(c => c.CackeKey.Keys == key).Guid;
+            Assert.True(await Stored(guid, true));
+            CacheManager.RemoveCache(keys => keys == key);
+            Assert.True(await Stored(guid, false));
+        }
+
+        static async Task<bool> Stored(Guid guid, bool expected)
+        {
+            for (int i = 0; i < 50 && new CacheStorageSaverImp().LoadStorageCacheGuids().Contains(guid) != expected; i++)
+            {
+                await Task.Delay(20);
+            }
+            return new CacheStorageSaverImp().LoadStorageCacheGuids().Contains(guid) == expected;
         }
 
         [Fact]
