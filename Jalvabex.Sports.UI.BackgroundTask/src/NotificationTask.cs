@@ -26,7 +26,7 @@ namespace Jalvabex.Sports.UI.BackgroundTask
         /// <summary>
         /// Registers once: a task already registered under this name is kept.
         /// </summary>
-        private void RegisterTask(uint intervalMinites)
+        private void RegisterTask(uint intervalMinutes)
         {
             foreach (var task in BackgroundTaskRegistration.AllTasks.Values)
             {
@@ -42,7 +42,7 @@ namespace Jalvabex.Sports.UI.BackgroundTask
             builder.TaskEntryPoint = GetType().FullName;
 
             // Passing false makes the trigger repeat every 15 minutes instead of firing once.
-            var trigger = new TimeTrigger(intervalMinites, false);
+            var trigger = new TimeTrigger(intervalMinutes, false);
             builder.SetTrigger(trigger);
 
             builder.Register();
