@@ -33,14 +33,14 @@ namespace Jalvabex.Sports.Tests
         public async Task FileSavesLoadsAndDeletesAModel()
         {
             var file = StorageProvider.File(System.IO.Path.Combine("Models", "thing"));
-            Assert.False(await file.Exsit());
+            Assert.False(await file.Exists());
 
             await file.SaveModel(new StoredThing { Name = "x", Count = 1 });
-            Assert.True(await file.Exsit());
+            Assert.True(await file.Exists());
             Assert.Equal("x", (await StorageProvider.File(file.Path).LoadModel<StoredThing>()).Name);
 
             await file.Delete();
-            Assert.False(await file.Exsit());
+            Assert.False(await file.Exists());
             Assert.Null((await file.LoadModel<StoredThing>()).Name);
         }
     }

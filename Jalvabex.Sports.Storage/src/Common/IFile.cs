@@ -10,7 +10,7 @@ namespace Jalvabex.Sports.Storage.Common
         /// <summary>
         /// Reports whether the file is present.
         /// </summary>
-        Task<bool> Exsit();
+        Task<bool> Exists();
         Task<Stream> Stream(bool readOnly = false);
         Task SaveModel(object model);
         /// <summary>

@@ -45,7 +45,7 @@ namespace Jalvabex.Sports.Storage.Universal.Common.Imp
         public async Task DeleteStorageCache(Guid guid, string path)
         {
             var file = StorageProvider.File(LocalPath(path));
-            if (await file.Exsit())
+            if (await file.Exists())
             {
                 await file.Delete();
             }

@@ -42,7 +42,7 @@ namespace Jalvabex.Sports.Storage.Universal.Common.Imp
         /// Existence is found by trying to get the file; FileNotFoundException means false, and
         /// other errors propagate.
         /// </summary>
-        public async Task<bool> Exsit()
+        public async Task<bool> Exists()
         {
             try
             {
@@ -56,7 +56,7 @@ namespace Jalvabex.Sports.Storage.Universal.Common.Imp
             }
         }
 
-        async Task<bool> FolderExsit()
+        async Task<bool> FolderExists()
         {
             try
             {
@@ -73,11 +73,11 @@ namespace Jalvabex.Sports.Storage.Universal.Common.Imp
         public async Task<Stream> Stream(bool readOnly = false)
         {
 
-            var hasFolder = await FolderExsit();
+            var hasFolder = await FolderExists();
 
             if (hasFolder)
             {
-                var hasFile = await Exsit();
+                var hasFile = await Exists();
 
                 if (hasFile)
                 {
@@ -133,7 +133,7 @@ namespace Jalvabex.Sports.Storage.Universal.Common.Imp
         /// </summary>
         public async Task<T> LoadModel<T>() where T : new()
         {
-            var has = await Exsit();
+            var has = await Exists();
 
             if (!has)
             {
@@ -155,7 +155,7 @@ namespace Jalvabex.Sports.Storage.Universal.Common.Imp
         /// </summary>
         public async Task SaveModel(object model)
         {
-            var has = await Exsit();
+            var has = await Exists();
 
             if (has)
             {
