@@ -46,11 +46,11 @@ namespace Jalvabex.Sports.Storage.Universal.Common.Imp
         {
             try
             {
-                var file = await baseFolder.GetFileAsync(this.path);
+                await baseFolder.GetFileAsync(this.path);
 
                 return true;
             }
-            catch (FileNotFoundException e)
+            catch (FileNotFoundException)
             {
                 return false;
             }
@@ -60,11 +60,11 @@ namespace Jalvabex.Sports.Storage.Universal.Common.Imp
         {
             try
             {
-                var folder = await baseFolder.GetFolderAsync(System.IO.Path.GetDirectoryName(path)); ;
+                await baseFolder.GetFolderAsync(System.IO.Path.GetDirectoryName(path));
 
                 return true;
             }
-            catch (FileNotFoundException e)
+            catch (FileNotFoundException)
             {
                 return false;
             }
@@ -83,9 +83,7 @@ namespace Jalvabex.Sports.Storage.Universal.Common.Imp
                 {
 
                     var file = await baseFolder.GetFileAsync(this.path);
-                    var stream = (readOnly == true) ? await file.OpenStreamForReadAsync() : await file.OpenStreamForWriteAsync();
-
-                    return stream;
+                    return readOnly ? await file.OpenStreamForReadAsync() : await file.OpenStreamForWriteAsync();
                 }
                 else
                 {
@@ -98,9 +96,7 @@ namespace Jalvabex.Sports.Storage.Universal.Common.Imp
 
                     var file = await baseFolder.CreateFileAsync(this.path);
 
-                    var stream = await file.OpenStreamForWriteAsync();
-
-                    return stream;
+                    return await file.OpenStreamForWriteAsync();
                 }
             }
             else
@@ -119,9 +115,7 @@ namespace Jalvabex.Sports.Storage.Universal.Common.Imp
                 // local folder.
                 await baseFolder.CreateFolderAsync(dirName);
                 var file = await baseFolder.CreateFileAsync(this.path);
-                var stream = await file.OpenStreamForWriteAsync();
-
-                return stream;
+                return await file.OpenStreamForWriteAsync();
             }
 
 

@@ -42,8 +42,7 @@ namespace Jalvabex.Sports.Storage.Universal.Common.Imp
         private async Task<T> Read()
         {
             IFile file = StorageProvider.File(System.IO.Path.Combine(this.configBaseFolder, this.key));
-            T model = await file.LoadModel<T>();
-            return model;
+            return await file.LoadModel<T>();
         }
 
     }
