@@ -29,8 +29,7 @@ namespace Jalvabex.Sports.Common.UI.WindowsPhone.Controls.Warning
                 page = PageHelper.GetCurrentPage();
             }
 
-            // The message is shown on the page's status tray for 2, as TrayStayHelper interprets
-            // that value.
+            // The message is shown on the page's status tray for 2 seconds.
             TrayStayHelper.ShowMessage(message, page, 2);
         }
 
