@@ -18,14 +18,14 @@ namespace Jalvabex.Sports.Common.Crytography
         public static byte[] Encrypt(byte[] contentBytes, byte[] keyBytes)
         {
             //转换成IBuffer对象，为加密做准备
-            IBuffer contentBuffer = BytesToBuffer(keyBytes);
-            IBuffer keyBuffer = BytesToBuffer(contentBytes);
+            IBuffer keyBuffer = BytesToBuffer(keyBytes);
+            IBuffer contentBuffer = BytesToBuffer(contentBytes);
 
             //初始化密钥
             SymmetricKeyAlgorithmProvider provider = SymmetricKeyAlgorithmProvider.OpenAlgorithm(SymmetricAlgorithmNames.AesEcb);
-            CryptographicKey key = provider.CreateSymmetricKey(contentBuffer);
+            CryptographicKey key = provider.CreateSymmetricKey(keyBuffer);
 
-            IBuffer resultBuffer = CryptographicEngine.Encrypt(key, keyBuffer, null);
+            IBuffer resultBuffer = CryptographicEngine.Encrypt(key, contentBuffer, null);
 
             byte[] resultBytes = BufferToBytes(resultBuffer);
             return resultBytes;
