@@ -27,8 +27,7 @@ namespace Jalvabex.Sports.Common.Crytography
 
             IBuffer resultBuffer = CryptographicEngine.Encrypt(key, contentBuffer, null);
 
-            byte[] resultBytes = BufferToBytes(resultBuffer);
-            return resultBytes;
+            return BufferToBytes(resultBuffer);
         }
 
         /// <summary>

@@ -20,8 +20,7 @@ namespace Jalvabex.Sports.Common.Extensions
             {
                 count += read;
             }
-            var result = EncodingHelper.CurrentEncoding.GetString(contentBytes, 0, count);
-            return result;
+            return EncodingHelper.CurrentEncoding.GetString(contentBytes, 0, count);
         }
 
         /// <summary>
