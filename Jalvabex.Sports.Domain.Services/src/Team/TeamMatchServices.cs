@@ -68,10 +68,9 @@ namespace Jalvabex.Sports.Domain.Services.Team
             var result= await teamRest.LoadTeamMatchInfo(teamIds);
             foreach (var item in teamList)
             {
-                MatchItemDTO dto;
                 // Each team id must be a key in the returned dictionary; the indexer throws
                 // KeyNotFoundException for a team the server left out.
-                dto = result.DataDic[item.Id];
+                MatchItemDTO dto = result.DataDic[item.Id];
                 item.MatchInfo = matchServices.MatchDTOToModel(dto);
             }
          }

@@ -14,8 +14,7 @@ namespace Jalvabex.Sports.Domain.Services.Match.Data
         {
             // The list comes back exactly as the service returned it, with no filtering, copying
             // or null check here.
-            List<MatchDataModel> result = await service.LoadBasketballMatchStatistics(this.matchInfo.LivecastId, this.matchInfo.DataFrom);
-            return result;
+            return await service.LoadBasketballMatchStatistics(this.matchInfo.LivecastId, this.matchInfo.DataFrom);
         }
     }
 
@@ -23,8 +22,7 @@ namespace Jalvabex.Sports.Domain.Services.Match.Data
     {
         public override async System.Threading.Tasks.Task<List<MatchDataModel>> Load()
         {
-            List<MatchDataModel> result = await service.LoadBasketballPlayerStatistics(this.matchInfo.LivecastId, this.matchInfo.DataFrom);
-            return result;
+            return await service.LoadBasketballPlayerStatistics(this.matchInfo.LivecastId, this.matchInfo.DataFrom);
         }
     }
 
@@ -32,8 +30,7 @@ namespace Jalvabex.Sports.Domain.Services.Match.Data
     {
         public override async System.Threading.Tasks.Task<List<MatchDataModel>> Load()
         {
-            List<MatchDataModel> result = await service.LoadTennisMatchStatistics(this.matchInfo.LivecastId, this.matchInfo.DataFrom);
-            return result;
+            return await service.LoadTennisMatchStatistics(this.matchInfo.LivecastId, this.matchInfo.DataFrom);
         }
     }
 
@@ -41,8 +38,7 @@ namespace Jalvabex.Sports.Domain.Services.Match.Data
     {
         public override async System.Threading.Tasks.Task<List<MatchDataModel>> Load()
         {
-            List<MatchDataModel> result = await service.LoadBilliardMatchStatistics(this.matchInfo.LivecastId, this.matchInfo.DataFrom);
-            return result;
+            return await service.LoadBilliardMatchStatistics(this.matchInfo.LivecastId, this.matchInfo.DataFrom);
         }
     }
 
@@ -52,8 +48,7 @@ namespace Jalvabex.Sports.Domain.Services.Match.Data
         {
             // Only the match's livecast id is passed here; unlike the sport-specific match
             // providers, no DataFrom value goes to the service.
-            List<MatchDataModel> result = await service.LoadOtherMatchStatistics(this.matchInfo.LivecastId);
-            return result;
+            return await service.LoadOtherMatchStatistics(this.matchInfo.LivecastId);
         }
     }
 
@@ -64,8 +59,7 @@ namespace Jalvabex.Sports.Domain.Services.Match.Data
     {
         public override async System.Threading.Tasks.Task<List<MatchDataModel>> Load()
         {
-            List<MatchDataModel> result = await service.LoadFootballTeamRankingData(this.EventId);
-            return result;
+            return await service.LoadFootballTeamRankingData(this.EventId);
         }
     }
 
@@ -73,8 +67,7 @@ namespace Jalvabex.Sports.Domain.Services.Match.Data
     {
         public override async System.Threading.Tasks.Task<List<MatchDataModel>> Load()
         {
-            List<MatchDataModel> result = await service.LoadFootballPlayerRankingData(this.EventId);
-            return result;
+            return await service.LoadFootballPlayerRankingData(this.EventId);
         }
     }
 
@@ -84,8 +77,7 @@ namespace Jalvabex.Sports.Domain.Services.Match.Data
         {
             // Unlike the other event providers, this one passes no event id, so the result does
             // not depend on which event this provider is set up for.
-            List<MatchDataModel> result = await service.LoadNBATeamRankingData();
-            return result;
+            return await service.LoadNBATeamRankingData();
         }
     }
 }
