@@ -20,9 +20,9 @@ namespace Jalvabex.Sports.Domain.Services.Match
         /// <summary>
         /// 加载赛事相关新闻
         /// </summary>
-        public async Task<List<NewsListItem>> LoadMatchNews(string liveCaseId, string lastNewsTime, int pageSize)
+        public async Task<List<NewsListItem>> LoadMatchNews(string livecastId, string lastNewsTime, int pageSize)
         {
-            var response = await rest.LoadMatchNews(liveCaseId, lastNewsTime, pageSize);
+            var response = await rest.LoadMatchNews(livecastId, lastNewsTime, pageSize);
 
             return this.LoadNews(response);
         }

@@ -7,7 +7,7 @@ namespace Jalvabex.Sports.Domain.Services.Match
         /// <summary>
         /// 获取赛事类型：liveMode是最上级判断字段
         /// </summary>
-        public MatchLiveModeEnum GetMatchType(string liveMode, string despline)
+        public MatchLiveModeEnum GetMatchType(string liveMode, string discipline)
         {
             switch (liveMode)
             {
@@ -22,7 +22,7 @@ namespace Jalvabex.Sports.Domain.Services.Match
                 // Mode "4" depends on the discipline: basketball shows as MatchReal, anything else
                 // as a text timeline.
                 case "4":
-                    if (despline == "basketball")
+                    if (discipline == "basketball")
                     {
                         return MatchLiveModeEnum.MatchReal;
                     }
@@ -41,9 +41,9 @@ namespace Jalvabex.Sports.Domain.Services.Match
         /// <summary>
         /// 赛事的数据类型：由项目（discipline）决定，篮球再看联赛
         /// </summary>
-        public MatchDataTypeEnum GetDataType(string despline, string leagueType)
+        public MatchDataTypeEnum GetDataType(string discipline, string leagueType)
         {
-            switch (despline)
+            switch (discipline)
             {
                 case "football":
                     return MatchDataTypeEnum.FOOTBALL;
