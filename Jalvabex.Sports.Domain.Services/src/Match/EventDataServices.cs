@@ -285,8 +285,8 @@ namespace Jalvabex.Sports.Domain.Services.Match
             FootballPlayerRankingResultDTO redYellowResult = await this.rest.LoadFootballPlayerRankingData("11", eventId);
             result.Add(GenerateFootballPlayerCardRankingData(redYellowResult.Data));
 
-            FootballPlayerRankingResultDTO miniteResult = await this.rest.LoadFootballPlayerRankingData("12", eventId);
-            result.Add(GenerateFootballPlayerRankingData(miniteResult.Data, "出场时间", "分钟"));
+            FootballPlayerRankingResultDTO minuteResult = await this.rest.LoadFootballPlayerRankingData("12", eventId);
+            result.Add(GenerateFootballPlayerRankingData(minuteResult.Data, "出场时间", "分钟"));
 
             FootballPlayerRankingResultDTO threatenResult = await this.rest.LoadFootballPlayerRankingData("4", eventId);
             result.Add(GenerateFootballPlayerRankingData(threatenResult.Data, "传威胁球", "次数"));

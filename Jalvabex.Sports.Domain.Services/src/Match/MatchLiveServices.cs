@@ -25,7 +25,7 @@ namespace Jalvabex.Sports.Domain.Services.Match
         {
             var response = await rest.LoadMatchLives(model.LivecastId, pageSize, order, orderid);
 
-            var containter = new List<MatchLiveModel>();
+            var container = new List<MatchLiveModel>();
              
 
             // Walks from the last item back to the first while inserting at index 0, so the output
@@ -44,10 +44,10 @@ namespace Jalvabex.Sports.Domain.Services.Match
                 liveModel.TeamOneName = model.TeamOneName;
                 liveModel.TeamTwoName = model.TeamTwoName;
 
-                containter.Insert(0, liveModel);
+                container.Insert(0, liveModel);
             }
 
-            return containter;
+            return container;
         }
 
         private MatchLiveModel MatchLiveDTOToModel(MatchLiveItemDTO dto)

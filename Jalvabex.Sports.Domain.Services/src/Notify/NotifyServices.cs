@@ -20,8 +20,8 @@ namespace Jalvabex.Sports.Domain.Services.Notify
             var matchSource = new SubscribeMatchProvider();
             SubscribeMatchListModel matchModel = await matchSource.GetFollowMatches();
 
-            NotifyModelProvider notifyModelGenerater = new NotifyModelProvider();
-            IList<NotifyModel> notifyModels = notifyModelGenerater.GenerateNotifyModel(matchModel);
+            NotifyModelProvider notifyModelGenerator = new NotifyModelProvider();
+            IList<NotifyModel> notifyModels = notifyModelGenerator.GenerateNotifyModel(matchModel);
 
             // Iterating backwards keeps the remaining indices valid while RemoveAt shifts later
             // items.

@@ -264,10 +264,10 @@ namespace Jalvabex.Sports.Domain.Services.Match.Data
                 }
             }
             //统计lst
-            var statisitclist = new List<string>();
-            statisitclist.Add("球队");
-            statisitclist.AddRange(quarterList);
-            statisitclist.Add("全场");
+            var statisticList = new List<string>();
+            statisticList.Add("球队");
+            statisticList.AddRange(quarterList);
+            statisticList.Add("全场");
 
             //节奏比分
             var team1scorelst = new List<string>();
@@ -315,7 +315,7 @@ namespace Jalvabex.Sports.Domain.Services.Match.Data
             team2list.Add(result.Data.Team2Score);
 
             var teamscorelist = new List<List<string>>();
-            teamscorelist.Add(statisitclist);
+            teamscorelist.Add(statisticList);
             teamscorelist.Add(team1list);
             teamscorelist.Add(team2list);
 

@@ -17,11 +17,11 @@ namespace Jalvabex.Sports.Domain.Services.Match.Loader
             this.MatchInfoList = await this.matchService.LoadMatchBySubscribe(this.LoadDirect,this.DateBegin,this.TimeBegin);
 
             var storageServices = new MatchSubscribeServices();
-            SubscribeMatchListModel sunscribersModel = new SubscribeMatchListModel();
-            sunscribersModel.Matchs = this.MatchInfoList;
+            SubscribeMatchListModel subscribeModel = new SubscribeMatchListModel();
+            subscribeModel.Matchs = this.MatchInfoList;
 
             // Awaited so the save finishes before LoadByType completes.
-            await storageServices.SaveStorageMatch(sunscribersModel);
+            await storageServices.SaveStorageMatch(subscribeModel);
         }
     }
 }
