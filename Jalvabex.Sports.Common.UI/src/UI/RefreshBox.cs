@@ -79,14 +79,14 @@ namespace Jalvabex.Sports.UI
             }
         }
 
-        public static readonly DependencyProperty LoadMoreHeaderProperty = DependencyProperty.Register("LoadMoreHeader", typeof(ILoadMoreControl), typeof(RefreshBox), new PropertyMetadata((object)null));
-        public static readonly DependencyProperty LoadMoreFooterProperty = DependencyProperty.Register("LoadMoreFooter", typeof(ILoadMoreControl), typeof(RefreshBox), new PropertyMetadata((object)null));
-        public static readonly DependencyProperty EmptyHolderProperty = DependencyProperty.Register("EmptyHolder", typeof(DataTemplate), typeof(RefreshBox), new PropertyMetadata((object)null));
-        public static readonly DependencyProperty LoadingHolderProperty = DependencyProperty.Register("LoadingHolder", typeof(DataTemplate), typeof(RefreshBox), new PropertyMetadata((object)null));
-        public static readonly DependencyProperty FailedHolderProperty = DependencyProperty.Register("FailedHolder", typeof(DataTemplate), typeof(RefreshBox), new PropertyMetadata((object)null));
-        public static readonly DependencyProperty IsLoadingProperty = DependencyProperty.Register("IsLoading", typeof(bool), typeof(RefreshBox), new PropertyMetadata((object)false, (d, e) => ((RefreshBox)d).SetHolderSafe()));
-        public static readonly DependencyProperty IsFailedProperty = DependencyProperty.Register("IsFailed", typeof(bool), typeof(RefreshBox), new PropertyMetadata((object)false, (d, e) => ((RefreshBox)d).SetHolderSafe()));
-        public static readonly DependencyProperty IsHorizontalScrollProperty = DependencyProperty.Register("IsHorizontalScroll", typeof(bool), typeof(RefreshBox), new PropertyMetadata((object)true));
+        public static readonly DependencyProperty LoadMoreHeaderProperty = DependencyProperty.Register("LoadMoreHeader", typeof(ILoadMoreControl), typeof(RefreshBox), new PropertyMetadata(null));
+        public static readonly DependencyProperty LoadMoreFooterProperty = DependencyProperty.Register("LoadMoreFooter", typeof(ILoadMoreControl), typeof(RefreshBox), new PropertyMetadata(null));
+        public static readonly DependencyProperty EmptyHolderProperty = DependencyProperty.Register("EmptyHolder", typeof(DataTemplate), typeof(RefreshBox), new PropertyMetadata(null));
+        public static readonly DependencyProperty LoadingHolderProperty = DependencyProperty.Register("LoadingHolder", typeof(DataTemplate), typeof(RefreshBox), new PropertyMetadata(null));
+        public static readonly DependencyProperty FailedHolderProperty = DependencyProperty.Register("FailedHolder", typeof(DataTemplate), typeof(RefreshBox), new PropertyMetadata(null));
+        public static readonly DependencyProperty IsLoadingProperty = DependencyProperty.Register("IsLoading", typeof(bool), typeof(RefreshBox), new PropertyMetadata(false, (d, e) => ((RefreshBox)d).SetHolderSafe()));
+        public static readonly DependencyProperty IsFailedProperty = DependencyProperty.Register("IsFailed", typeof(bool), typeof(RefreshBox), new PropertyMetadata(false, (d, e) => ((RefreshBox)d).SetHolderSafe()));
+        public static readonly DependencyProperty IsHorizontalScrollProperty = DependencyProperty.Register("IsHorizontalScroll", typeof(bool), typeof(RefreshBox), new PropertyMetadata(true));
         private ScrollViewer innerScrollViewer;
         private Grid rootGrid;
         private ListViewBase innerListView;
@@ -340,7 +340,7 @@ namespace Jalvabex.Sports.UI
         {
             innerListView.ScrollIntoView(item, alignment);
             InitHeaders();
-            if (((UIElement)LoadMoreHeader) != null)
+            if (LoadMoreHeader != null)
             {
                 ((UIElement)LoadMoreHeader).Opacity = 1.0;
             }
@@ -353,7 +353,7 @@ namespace Jalvabex.Sports.UI
         {
             innerListView.ScrollIntoView(innerListView.Items[0], ScrollIntoViewAlignment.Leading);
             InitHeaders();
-            if (((UIElement)LoadMoreHeader) != null)
+            if (LoadMoreHeader != null)
             {
                 ((UIElement)LoadMoreHeader).Opacity = 1.0;
             }
@@ -558,7 +558,7 @@ namespace Jalvabex.Sports.UI
 
         public Page GetParentPage()
         {
-            return (Page)null;
+            return null;
         }
 
         /// <summary>
@@ -713,22 +713,22 @@ namespace Jalvabex.Sports.UI
             {
                 if (CheckIsVertical())
                 {
-                    ChangeView(((Control)(loadMoreControl as Control)).ActualHeight);
+                    ChangeView((loadMoreControl as Control).ActualHeight);
                 }
                 else
                 {
-                    ChangeView(((Control)(loadMoreControl as Control)).ActualWidth);
+                    ChangeView((loadMoreControl as Control).ActualWidth);
                 }
             }
             else if (CheckIsVertical())
             {
                 // The target is the far end minus the footer's size, which leaves the footer just
                 // out of view.
-                ChangeView(innerScrollViewer.ScrollableHeight - ((Control)(loadMoreControl as Control)).ActualHeight);
+                ChangeView(innerScrollViewer.ScrollableHeight - (loadMoreControl as Control).ActualHeight);
             }
             else
             {
-                ChangeView(innerScrollViewer.ScrollableWidth - ((Control)(loadMoreControl as Control)).ActualWidth);
+                ChangeView(innerScrollViewer.ScrollableWidth - (loadMoreControl as Control).ActualWidth);
             }
         }
 
@@ -740,11 +740,11 @@ namespace Jalvabex.Sports.UI
         {
             if (CheckIsVertical())
             {
-                ChangeView(((Control)(LoadMoreHeader as Control)).ActualHeight);
+                ChangeView((LoadMoreHeader as Control).ActualHeight);
             }
             else
             {
-                ChangeView(((Control)(LoadMoreHeader as Control)).ActualWidth);
+                ChangeView((LoadMoreHeader as Control).ActualWidth);
             }
         }
 
@@ -758,12 +758,12 @@ namespace Jalvabex.Sports.UI
             {
                 if (GetOffset() > innerScrollViewer.ScrollableHeight - ((Control)LoadMoreFooter).ActualHeight)
                 {
-                    ChangeView(innerScrollViewer.ScrollableHeight - ((Control)(LoadMoreFooter as Control)).ActualHeight);
+                    ChangeView(innerScrollViewer.ScrollableHeight - (LoadMoreFooter as Control).ActualHeight);
                 }
             }
             else if (GetOffset() > innerScrollViewer.ScrollableWidth - ((Control)LoadMoreFooter).ActualWidth)
             {
-                ChangeView(innerScrollViewer.ScrollableWidth - ((Control)(LoadMoreFooter as Control)).ActualWidth);
+                ChangeView(innerScrollViewer.ScrollableWidth - (LoadMoreFooter as Control).ActualWidth);
             }
         }
 
