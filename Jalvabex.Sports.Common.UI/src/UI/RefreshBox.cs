@@ -26,27 +26,27 @@ namespace Jalvabex.Sports.UI
         {
             add
             {
-                Func<Task> task = this.headerAction;
-                Func<Task> obj;
+                Func<Task> current = this.headerAction;
+                Func<Task> expected;
                 do
                 {
-                    obj = task;
-                    Func<Task> value2 = (Func<Task>)Delegate.Combine(obj, value);
-                    task = Interlocked.CompareExchange<Func<Task>>(ref this.headerAction, value2, obj);
+                    expected = current;
+                    Func<Task> combined = (Func<Task>)Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange<Func<Task>>(ref this.headerAction, combined, expected);
                 }
-                while ((object)task != (object)obj);
+                while ((object)current != (object)expected);
             }
             remove
             {
-                Func<Task> task = this.headerAction;
-                Func<Task> obj;
+                Func<Task> current = this.headerAction;
+                Func<Task> expected;
                 do
                 {
-                    obj = task;
-                    Func<Task> value2 = (Func<Task>)Delegate.Remove(obj, value);
-                    task = Interlocked.CompareExchange<Func<Task>>(ref this.headerAction, value2, obj);
+                    expected = current;
+                    Func<Task> remaining = (Func<Task>)Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange<Func<Task>>(ref this.headerAction, remaining, expected);
                 }
-                while ((object)task != (object)obj);
+                while ((object)current != (object)expected);
             }
         }
 
@@ -55,27 +55,27 @@ namespace Jalvabex.Sports.UI
         {
             add
             {
-                Func<Task> task = this.footerAction;
-                Func<Task> obj;
+                Func<Task> current = this.footerAction;
+                Func<Task> expected;
                 do
                 {
-                    obj = task;
-                    Func<Task> value2 = (Func<Task>)Delegate.Combine(obj, value);
-                    task = Interlocked.CompareExchange<Func<Task>>(ref this.footerAction, value2, obj);
+                    expected = current;
+                    Func<Task> combined = (Func<Task>)Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange<Func<Task>>(ref this.footerAction, combined, expected);
                 }
-                while ((object)task != (object)obj);
+                while ((object)current != (object)expected);
             }
             remove
             {
-                Func<Task> task = this.footerAction;
-                Func<Task> obj;
+                Func<Task> current = this.footerAction;
+                Func<Task> expected;
                 do
                 {
-                    obj = task;
-                    Func<Task> value2 = (Func<Task>)Delegate.Remove(obj, value);
-                    task = Interlocked.CompareExchange<Func<Task>>(ref this.footerAction, value2, obj);
+                    expected = current;
+                    Func<Task> remaining = (Func<Task>)Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange<Func<Task>>(ref this.footerAction, remaining, expected);
                 }
-                while ((object)task != (object)obj);
+                while ((object)current != (object)expected);
             }
         }
 
@@ -634,18 +634,18 @@ namespace Jalvabex.Sports.UI
         private async Task ControlLoadMore(bool isHeader)
         {
             ILoadMoreControl loadMoreControl;
-            Func<Task> func;
+            Func<Task> action;
             Func<bool> checkLoadMore;
             if (isHeader)
             {
                 loadMoreControl = LoadMoreHeader;
-                func = headerAction;
+                action = headerAction;
                 checkLoadMore = CheckLoadMoreHeader();
             }
             else
             {
                 loadMoreControl = LoadMoreFooter;
-                func = footerAction;
+                action = footerAction;
                 checkLoadMore = CheckLoadMoreFooter();
             }
             if (!isLoading)
@@ -661,9 +661,9 @@ namespace Jalvabex.Sports.UI
                     await Task.Delay(500);
                     try
                     {
-                        if (func != null)
+                        if (action != null)
                         {
-                            await func();
+                            await action();
                         }
                     }
                     catch (NetworkBrokenException)
