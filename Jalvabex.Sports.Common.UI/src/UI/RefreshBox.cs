@@ -258,33 +258,23 @@ namespace Jalvabex.Sports.UI
         /// </summary>
         private Func<bool> CheckLoadMoreFooter()
         {
-            Func<bool> func1 = null;
-            Func<bool> func2 = null;
             if (CheckIsHorizontal() && !CheckIsVertical())
             {
-                if (func1 == null)
+                return () =>
                 {
-                    func1 = () =>
-                    {
-                        // Uses >= because the offset can overshoot ScrollableWidth at the end, for
-                        // example an offset of 1200.5 against 1200.
-                        return innerScrollViewer.HorizontalOffset >= innerScrollViewer.ScrollableWidth;
-                    };
-                }
-                return func1;
+                    // Uses >= because the offset can overshoot ScrollableWidth at the end, for
+                    // example an offset of 1200.5 against 1200.
+                    return innerScrollViewer.HorizontalOffset >= innerScrollViewer.ScrollableWidth;
+                };
             }
             else
             {
                 if (CheckIsVertical())
                 {
-                    if (func2 == null)
+                    return () =>
                     {
-                        func2 = () =>
-                        {
-                            return innerScrollViewer.VerticalOffset >= innerScrollViewer.ScrollableHeight;
-                        };
-                    }
-                    return func2;
+                        return innerScrollViewer.VerticalOffset >= innerScrollViewer.ScrollableHeight;
+                    };
                 }
                 throw new ArgumentException("RefreshBox的CheckLoadMoreFooter写的有问题");
             }
@@ -296,31 +286,21 @@ namespace Jalvabex.Sports.UI
         /// </summary>
         public Func<bool> CheckLoadMoreHeader()
         {
-            Func<bool> func1 = null;
-            Func<bool> func2 = null;
             if (CheckIsHorizontal() && !CheckIsVertical())
             {
-                if (func1 == null)
+                return () =>
                 {
-                    func1 = () =>
-                    {
-                        return innerScrollViewer.HorizontalOffset <= 0.0;
-                    };
-                }
-                return func1;
+                    return innerScrollViewer.HorizontalOffset <= 0.0;
+                };
             }
             else
             {
                 if (CheckIsVertical())
                 {
-                    if (func2 == null)
+                    return () =>
                     {
-                        func2 = () =>
-                        {
-                            return innerScrollViewer.VerticalOffset <= 0.0;
-                        };
-                    }
-                    return func2;
+                        return innerScrollViewer.VerticalOffset <= 0.0;
+                    };
                 }
                 throw new ArgumentException("RefreshBox的CheckLoadMoreFooter写的有问题");
             }
