@@ -29,8 +29,7 @@ namespace Jalvabex.Sports.Common.UI
             // Assumes the window content is a Frame holding a Page. A missing frame throws, and a
             // non-page frame content gives null.
             var frame = Window.Current.Content as Frame;
-            var page = frame.Content as Page;
-            return page;
+            return frame.Content as Page;
         }
 
         /// <summary>

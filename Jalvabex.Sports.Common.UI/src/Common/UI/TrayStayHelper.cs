@@ -107,9 +107,7 @@ namespace Jalvabex.Sports.Common.UI
             try
             {
                 //run a busy work task
-                var result = await task();
-
-                return result;
+                return await task();
             }
             finally
             {

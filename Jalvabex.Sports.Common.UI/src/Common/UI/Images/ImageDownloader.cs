@@ -76,8 +76,7 @@ namespace Jalvabex.Sports.Common.UI.Images
 
         private static ImageSource getCacheImageSource(string url)
         {
-            ImageSource source = sourceCaches[url];
-            return source;
+            return sourceCaches[url];
         }
 
         /// <summary>
@@ -126,8 +125,7 @@ namespace Jalvabex.Sports.Common.UI.Images
         {
             // Creates the bitmap through PageHelper.SyncRun, so callers on any thread get it built
             // where the helper runs it.
-            var bitmap = await PageHelper.SyncRun(() => new BitmapImage(new Uri("ms-appx:///Assets/Images/BigDefaultImage.png")));
-            return bitmap;
+            return await PageHelper.SyncRun(() => new BitmapImage(new Uri("ms-appx:///Assets/Images/BigDefaultImage.png")));
         }
     }
 }
