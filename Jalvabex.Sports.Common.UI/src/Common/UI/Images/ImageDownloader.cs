@@ -43,9 +43,9 @@ namespace Jalvabex.Sports.Common.UI.Images
             NetworkHelper.EnsureNetworkAvailable();
             try
             {
-                var memStream = GetImageSourceByMemoryStream(url);
-                AddPicCache(url, memStream);
-                return memStream;
+                var imageSource = GetImageSourceByMemoryStream(url);
+                AddPicCache(url, imageSource);
+                return imageSource;
             }
             catch (HttpRequestException ex)
             {
@@ -63,14 +63,14 @@ namespace Jalvabex.Sports.Common.UI.Images
         }
 
 
-        private static void AddPicCache(string url, ImageSource memStream)
+        private static void AddPicCache(string url, ImageSource imageSource)
         {
             // Once the cache holds more than 300 entries, the next add empties it completely
             // rather than evicting one entry.
             if (sourceCaches.Count > 300) sourceCaches.Clear();
             if (!sourceCaches.ContainsKey(url))
             {
-                sourceCaches.Add(url, memStream);
+                sourceCaches.Add(url, imageSource);
             }
         }
 
