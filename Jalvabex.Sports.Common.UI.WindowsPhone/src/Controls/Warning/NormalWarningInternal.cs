@@ -6,7 +6,7 @@ namespace Jalvabex.Sports.Common.UI.WindowsPhone.Controls.Warning
     using Windows.UI.Popups;
     using Windows.UI.Xaml.Controls;
 
-    public class NormalWarningInternal : INromalWarningInternal
+    public class NormalWarningInternal : INormalWarningInternal
     {
         /// <summary>
         /// Shows an OK/Cancel dialog and resolves true only when OK is chosen.

@@ -11,9 +11,9 @@ namespace Jalvabex.Sports.Common.UI
     /// </summary>
     public class NormalWarning
     {
-        static INromalWarningInternal normalWarningInternal;
+        static INormalWarningInternal normalWarningInternal;
 
-        public static void Init( INromalWarningInternal normalWarningInternalParam)
+        public static void Init( INormalWarningInternal normalWarningInternalParam)
         {
             normalWarningInternal = normalWarningInternalParam;
         }

@@ -7,7 +7,7 @@ namespace Jalvabex.Sports.Common.UI
     /// <summary>
     /// 警告提示
     /// </summary>
-    public interface INromalWarningInternal
+    public interface INormalWarningInternal
     {
         /// <summary>
         /// 显示对话警告
