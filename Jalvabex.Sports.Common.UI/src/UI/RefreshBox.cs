@@ -394,7 +394,7 @@ namespace Jalvabex.Sports.UI
                 // The handler is removed before it is added, so repeated calls leave one.
                 innerScrollViewer.ViewChanged -= new EventHandler<ScrollViewerViewChangedEventArgs>(scrollViewer_ViewChanged);
                 innerScrollViewer.ViewChanged += new EventHandler<ScrollViewerViewChangedEventArgs>(scrollViewer_ViewChanged);
-                SetScrollViewerHorizentalScroll();
+                SetScrollViewerHorizontalScroll();
                 SetHolderSafe();
             }
         }
@@ -403,7 +403,7 @@ namespace Jalvabex.Sports.UI
         /// This only ever turns horizontal scrolling off. Setting the property back to true does
         /// not turn it on again.
         /// </summary>
-        private void SetScrollViewerHorizentalScroll()
+        private void SetScrollViewerHorizontalScroll()
         {
             if (!IsHorizontalScroll && innerScrollViewer != null)
             {
@@ -514,7 +514,7 @@ namespace Jalvabex.Sports.UI
             set
             {
                 SetValue(RefreshBox.IsHorizontalScrollProperty, value);
-                SetScrollViewerHorizentalScroll();
+                SetScrollViewerHorizontalScroll();
             }
         }
 
