@@ -1,3 +1,4 @@
+using Jalvabex.Sports.Common.UI.Controls.Resolution;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 
@@ -10,7 +11,7 @@ namespace Jalvabex.Sports.UI
     {
         public static readonly DependencyProperty ResolutionProperty =
             DependencyProperty.Register("Resolution", typeof(double), typeof(FlyoutResolutionAdapter),
-                                        new PropertyMetadata(780d));
+                                        new PropertyMetadata(ResolutionHelper.FlyoutHeight));
 
         private double width;
         private double height;
@@ -31,7 +32,7 @@ namespace Jalvabex.Sports.UI
         {
             base.OnApplyTemplate();
             var grid = GetTemplateChild("grid") as Grid;
-            grid.Width = 315;
+            grid.Width = ResolutionHelper.FlyoutWidth;
         }
 
         public double Resolution

@@ -1,3 +1,4 @@
+using Jalvabex.Sports.Common.UI.Controls.Resolution;
 using Jalvabex.Sports.Common.Universal;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
@@ -11,7 +12,7 @@ namespace Jalvabex.Sports.UI
     {
         public static readonly DependencyProperty ResolutionProperty =
             DependencyProperty.Register("Resolution", typeof(double), typeof(ResolutionAdapter),
-                                        new PropertyMetadata(768d));
+                                        new PropertyMetadata(ResolutionHelper.WindowsHeight));
 
         private double width;
         private double height;
