@@ -128,7 +128,7 @@ namespace Jalvabex.Sports.UI
         /// </summary>
         public void Play(string url)
         {
-            mp.Source = (new Uri(new Uri("ms-appx:///"), url));
+            mp.Source = new Uri(new Uri("ms-appx:///"), url);
             mp.Play();
         }
 

@@ -33,7 +33,7 @@ namespace Jalvabex.Sports.Common.UI.Warning
             // Relies on ToastControl's template: a Grid whose first child is a Grid whose first
             // child is the TextBlock.
             var grid = toast.Content as Grid;
-            (((grid.Children.First() as Grid).Children.First() as TextBlock)).Text = msg;
+            ((grid.Children.First() as Grid).Children.First() as TextBlock).Text = msg;
             children.Add(toast);
             int showSecond = second.HasValue ? second.Value : 3;
             await Task.Delay(showSecond * 1000);
