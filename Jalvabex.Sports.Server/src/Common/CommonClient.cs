@@ -15,11 +15,6 @@ namespace Jalvabex.Sports.Server.Common
     /// </summary>
     internal class CommonClient : ICommonClient
     {
-        /// <summary>
-        /// This map is static and shared by all instances.
-        /// </summary>
-        internal static System.Collections.Generic.Dictionary<string, int> switchMap;
-
         public TimeSpan TimeOut { get; set; } = new TimeSpan(0, 0, 20);
 
         public async Task<string> Get(string url, bool isGzip = false)
