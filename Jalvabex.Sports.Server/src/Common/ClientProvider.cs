@@ -67,14 +67,10 @@ namespace Jalvabex.Sports.Server.Common
         }
 
 
-        /// <summary>
-        /// Casts the client to IJsonVerifyer. This throws InvalidCastException if the client does
-        /// not implement that interface.
-        /// </summary>
         public static void Verify(int code, string errorMsg = null)
         {
             VerifyInit();
-            ((IJsonVerifyer)instance).Verify(code, errorMsg);
+            instance.Verify(code, errorMsg);
         }
 
         public static async Task<ImageSource> DownloadPic(RestRequest request)
