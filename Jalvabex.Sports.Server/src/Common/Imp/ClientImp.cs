@@ -126,7 +126,7 @@ namespace Jalvabex.Sports.Server.Common.Imp
 
         public async Task<T> PostMessage<T>(string url, IDictionary<string, object> paramDic = null, bool isVerify = true, bool isCache = false) where T : class
         {
-            Dictionary<string, string> parametes = new Dictionary<string, string>();
+            Dictionary<string, string> parameters = new Dictionary<string, string>();
             if (paramDic == null)
             {
                 paramDic = new Dictionary<string, object>();
@@ -141,9 +141,9 @@ namespace Jalvabex.Sports.Server.Common.Imp
             {
                 // A null value throws NullReferenceException here, unlike the GET path's
                 // ArgumentException.
-                parametes.Add(item.Key, item.Value.ToString());
+                parameters.Add(item.Key, item.Value.ToString());
             }
-            var jsonResult = await this.restCommonClient.Post(url, parametes);
+            var jsonResult = await this.restCommonClient.Post(url, parameters);
 
             if (isVerify)
             {
