@@ -98,8 +98,7 @@ namespace Jalvabex.Sports.Server.Common.Imp
             var client = this.restCommonClientFactory.Create();
             // Uses the request's own timeout instead of the shared 20-second one.
             client.TimeOut = request.TimeOut;
-            var result = await client.Download(url);
-            return result;
+            return await client.Download(url);
         }
 
         public void Verify(int code, string errorMsg = null)
@@ -159,9 +158,7 @@ namespace Jalvabex.Sports.Server.Common.Imp
         public async Task<Stream> Download(string template, IDictionary<string, object> paramDic = null)
         {
             var url = GenerateGetUrl(template, paramDic);
-            Stream resultStream = await this.restCommonClient.Download(url);
-
-            return resultStream;
+            return await this.restCommonClient.Download(url);
         }
 
 

@@ -29,8 +29,7 @@ namespace Jalvabex.Sports.Server.Services.CommentService.Imp
             // Output depends entirely on AESHelper's mode and padding; the server must decrypt
             // with the same settings.
             byte[] data = AESHelper.Encrypt(byteData, key);
-            string returnData = byteToHexStr(data);
-            return returnData;
+            return byteToHexStr(data);
         }
 
         private static byte[] BufferToBytes(IBuffer buf)

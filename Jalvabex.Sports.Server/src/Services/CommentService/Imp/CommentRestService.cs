@@ -110,8 +110,7 @@ namespace Jalvabex.Sports.Server.Services.CommentService.Imp
             // Status is checked only after both parses, so a response without a status object
             // fails here with a null reference rather than inside Verify.
             ClientProvider.Verify(commentListDTO.Status.Code, commentListDTO.Status.Msg);
-            CommentList commentList = ConvertDtoToModel(commentListDTO);
-            return commentList;
+            return ConvertDtoToModel(commentListDTO);
         }
 
         /// <summary>

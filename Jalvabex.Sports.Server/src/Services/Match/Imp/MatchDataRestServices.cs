@@ -223,9 +223,7 @@ namespace Jalvabex.Sports.Server.Services.Match.Imp
                 IsVerify = true
             };
 
-            var result = await ClientProvider.Message<JsonResponse<T>>(request);
-
-            return result;
+            return await ClientProvider.Message<JsonResponse<T>>(request);
         }
 
         /// <summary>
@@ -242,9 +240,7 @@ namespace Jalvabex.Sports.Server.Services.Match.Imp
                 ParamDic = dict
             };
 
-            var result = await ClientProvider.Message<JsonResponse<T>>(request);
-
-            return result;
+            return await ClientProvider.Message<JsonResponse<T>>(request);
         }
     }
 }

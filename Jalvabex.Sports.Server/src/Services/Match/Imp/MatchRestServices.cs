@@ -24,8 +24,7 @@ namespace Jalvabex.Sports.Server.Services.Match.Imp
         {
             var dict = new Dictionary<string, object>();
             dict.Add("_sport_a_", "hotMatches");
-            var ret = await LoadMatch(beginDate, direct, dict);
-            return ret;
+            return await LoadMatch(beginDate, direct, dict);
         }
 
         public async Task<MatchResultDTO> LoadMatchsByEvent(string eventId, string beginDate, HotMatchLoadDirect direct)
@@ -33,8 +32,7 @@ namespace Jalvabex.Sports.Server.Services.Match.Imp
             var dict = new Dictionary<string, object>();
             dict.Add("_sport_a_", "typeMatches");
             dict.Add("l_type", eventId);
-            var ret = await LoadMatch(beginDate, direct, dict);
-            return ret;
+            return await LoadMatch(beginDate, direct, dict);
         }
 
         public async Task<MatchResultDTO> LoadMatchsByTeam(string teamId, string beginDate, HotMatchLoadDirect direct)
@@ -42,8 +40,7 @@ namespace Jalvabex.Sports.Server.Services.Match.Imp
             var dict = new Dictionary<string, object>();
             dict.Add("_sport_a_", "typeMatches");
             dict.Add("team_id", teamId);
-            var ret = await LoadMatch(beginDate, direct, dict);
-            return ret;
+            return await LoadMatch(beginDate, direct, dict);
         }
 
         /// <summary>
@@ -165,16 +162,14 @@ namespace Jalvabex.Sports.Server.Services.Match.Imp
         {
             var dict = new Dictionary<string, object>();
             dict.Add("match_id", livecastId);
-            var ret = await LoadNews(lastNewsTime, pageSize, dict);
-            return ret;
+            return await LoadNews(lastNewsTime, pageSize, dict);
         }
 
         public async Task<MatchNewsResultDTO> LoadTeamNews(string teamId, string lastNewsTime,int pageSize)
         {
             var dict = new Dictionary<string, object>();
             dict.Add("team_id", teamId);
-            var ret = await LoadNews(lastNewsTime, pageSize, dict);
-            return ret;
+            return await LoadNews(lastNewsTime, pageSize, dict);
         }
 
         /// <summary>

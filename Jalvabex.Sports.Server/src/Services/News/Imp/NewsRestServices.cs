@@ -128,8 +128,7 @@ namespace Jalvabex.Sports.Server.Services.News.Imp
             ClientProvider.Verify(result.Result.status.Code, result.Result.status.Msg);
             var newsDtos = result.Result.data;
             // Each item of the reply's data becomes one NewsDetail, in reply order.
-            var newsDetails = newsDtos.Select(news=> ConvertDtoToModel(news)).ToList();
-            return newsDetails;
+            return newsDtos.Select(news=> ConvertDtoToModel(news)).ToList();
         }
 
         private static IList<NewsListItem> ConvertDtoToModel(ResultListDTO dto)
