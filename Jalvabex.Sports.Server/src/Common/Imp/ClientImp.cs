@@ -228,18 +228,14 @@ namespace Jalvabex.Sports.Server.Common.Imp
             {
                 return await this.imageDownloader.LoadFailedPic();
             }
-            Func<Task<Stream>> func = null;
             try
             {
                 // Pictures get two minutes, overriding any timeout already on the request.
                 request.TimeOut = new TimeSpan(0, 2, 0);
-                if (func == null)
+                Func<Task<Stream>> func = delegate
                 {
-                    func = delegate
-                    {
-                        return this.Download(request);
-                    };
-                }
+                    return this.Download(request);
+                };
                 // isCache is true so the URL has no random part and can act as a stable image key;
                 // the catches below only see errors thrown synchronously, since the returned task
                 // is not awaited.
