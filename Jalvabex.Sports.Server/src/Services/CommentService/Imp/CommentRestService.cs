@@ -373,7 +373,7 @@ namespace Jalvabex.Sports.Server.Services.CommentService.Imp
                 Rank = item.Rank,
                 Time = item.Time,
                 NewsId = item.NewsId,
-                Config = GetCommentCofigInfo(item.Config),
+                Config = GetCommentConfigInfo(item.Config),
                 Agree = item.Agree,
                 Channel = item.Channel,
                 Uid = item.Uid,
@@ -386,7 +386,7 @@ namespace Jalvabex.Sports.Server.Services.CommentService.Imp
         /// </summary>
         /// <param name="config"></param>
         /// <returns></returns>
-        private CommentConfigInfo GetCommentCofigInfo(string config)
+        private CommentConfigInfo GetCommentConfigInfo(string config)
         {
             // Throws on a null config; only a blank string maps to no config info.
             if (config.Trim().Equals(string.Empty))
