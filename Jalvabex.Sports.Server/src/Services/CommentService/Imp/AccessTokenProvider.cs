@@ -24,8 +24,8 @@ namespace Jalvabex.Sports.Server.Services.CommentService.Imp
         {
             // Key bytes come from the UTF-8 form of the constant, so the key length depends on its
             // characters and must suit what AESHelper accepts.
-            byte[] key = System.Text.Encoding.UTF8.GetBytes(password);          
-            byte[] byteData = System.Text.Encoding.UTF8.GetBytes(content);
+            byte[] key = Encoding.UTF8.GetBytes(password);          
+            byte[] byteData = Encoding.UTF8.GetBytes(content);
             // Output depends entirely on AESHelper's mode and padding; the server must decrypt
             // with the same settings.
             byte[] data = AESHelper.Encrypt(byteData, key);

@@ -20,7 +20,7 @@ namespace Jalvabex.Sports.Server.Services.CommentService.Imp
 {
     public class CommentRestService : ICommentRestServices
     {
-        private Dictionary<string, Jalvabex.Sports.Server.DTO.News.Comment.CommentListItemDTO[]> replyDict;
+        private Dictionary<string, CommentListItemDTO[]> replyDict;
 
         /// <summary>
         /// 获取评论信息
@@ -197,7 +197,7 @@ namespace Jalvabex.Sports.Server.Services.CommentService.Imp
                   newsId, parentId);
             // This call bypasses ClientProvider and sends a Referer header itself; the body is
             // decoded as UTF-8 before parsing.
-            using var hc = new System.Net.Http.HttpClient();
+            using var hc = new HttpClient();
             hc.DefaultRequestHeaders.Add("Referer", "http://www.news-portal.example");
             using var response = await hc.GetAsync(url);
             var result = await response.Content.ReadAsByteArrayAsync();
