@@ -13,8 +13,7 @@ namespace Jalvabex.Sports.Server.Common
     {
         TimeSpan TimeOut { get; set; }
         /// <summary>
-        /// Get has only one line above it, so it carries all of this file's comments; the gzip flag
-        /// defaults to false, so callers must opt in to a gzip response.
+        /// The gzip flag defaults to false, so callers must opt in to a gzip response.
         /// </summary>
         Task <string> Get(string url, bool isGzip=false);
         Task <string> Post(string url, IDictionary<string, string> requestParam);

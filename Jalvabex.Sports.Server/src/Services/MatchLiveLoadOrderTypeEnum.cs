@@ -5,9 +5,6 @@ namespace Jalvabex.Sports.Server.Services
     /// </summary>
     public enum MatchLiveLoadOrderTypeEnum
     {
-        /// <summary>
-        /// The name is kept as written because members are often sent by name.
-        /// </summary>
         past,
         current,
         latest

@@ -6,9 +6,6 @@ namespace Jalvabex.Sports.Server.Services
     public enum MatchNewsTypeEnum
     {
         ImageAndText,
-        /// <summary>
-        /// The name is kept as written because members are often sent by name.
-        /// </summary>
         Vedio
     }
 }
