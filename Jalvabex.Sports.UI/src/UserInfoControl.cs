@@ -63,14 +63,13 @@ namespace Jalvabex.Sports.UI
             {
                 // Detach the tap handler so a signed-in header no longer opens the login page.
                 container.Tapped -= container_Tapped;
-                var iamge = userAvatar;
                 var request = new RestRequest()
                     {
                         Url = UserInfoData.BigPicUrl
                     };
                 // The avatar is downloaded after the await, so name and avatar can appear at
                 // different moments.
-                iamge.Source = await ClientProvider.DownloadPic(request);
+                userAvatar.Source = await ClientProvider.DownloadPic(request);
                 userName.Text = UserInfoData.Name;
                 userAssistInfo.Text = "";
             }

@@ -122,8 +122,7 @@ namespace Jalvabex.Sports.UI.Utils
                 var strings = segments[0].Split('_');
                 var sid = strings[strings.Length - 2];
                 var albumid = strings[strings.Length - 1];
-                var param = new PicturesNewsPage.InitParams { Sid = sid, AlbumId = albumid };
-                return param;
+                return new PicturesNewsPage.InitParams { Sid = sid, AlbumId = albumid };
             }
 
         }

@@ -91,8 +91,7 @@ namespace Jalvabex.Sports.UI.ViewModels.Match
             if (MatchViewModel.CurrentMatch.LeagueType == "NBA")
             {
                 // Any value other than Team0 maps to Team0 here, and Team0 maps to Team1.
-                var newTeam = team == TeamEnum.Team0 ? TeamEnum.Team1 : TeamEnum.Team0;
-                team = newTeam;
+                team = team == TeamEnum.Team0 ? TeamEnum.Team1 : TeamEnum.Team0;
             }
             await voteServices.VoteTeam(MatchViewModel.CurrentMatch.Id, team);
         }

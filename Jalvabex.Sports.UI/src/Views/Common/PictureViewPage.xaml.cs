@@ -31,11 +31,10 @@ namespace Jalvabex.Sports.UI.Views.Common
             {
                return;
             }
-           Image imageControl = this.img;
             var request = new RestRequest();
             // Parameter must be non-null; its string form is the image address.
             request.Url = e.Parameter.ToString();
-            imageControl.Source =await ClientProvider.DownloadPic(request);
+            this.img.Source = await ClientProvider.DownloadPic(request);
            
            
         }

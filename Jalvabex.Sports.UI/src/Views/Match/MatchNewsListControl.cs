@@ -67,8 +67,7 @@ namespace Jalvabex.Sports.UI.Views.Match
         /// </summary>
         async Task<IList<NewsListItem>> NewsListCtrl_LoadMore()
         {
-            var items = await this.Loader.Load();
-            return items;
+            return await this.Loader.Load();
         }
 
         /// <summary>

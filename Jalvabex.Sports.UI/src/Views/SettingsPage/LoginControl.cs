@@ -112,9 +112,7 @@ namespace Jalvabex.Sports.UI.Views.SettingsPage
         {
             // The account name is sent trimmed, as CheckIfCanLogin read it; the password is sent as
             // typed, since spaces can belong to it.
-            Task<bool> task = new LoginServices().Login(User.Text.Trim(), Pass.Password);
-            var success = await task;
-            return success;
+            return await new LoginServices().Login(User.Text.Trim(), Pass.Password);
         }
     }
 }

@@ -120,10 +120,9 @@ namespace Jalvabex.Sports.UI.Views.SettingsPage
                 {
                     if (hideFlyout != null) hideFlyout();
                 }
-                var message = Messenger.Default;
                 // Success is broadcast only after DoShare completes; a thrown exception skips both
                 // closing and the message.
-                message.Send(new ShareResultMessage {IsSuccess = true});
+                Messenger.Default.Send(new ShareResultMessage {IsSuccess = true});
             }
             finally
             {

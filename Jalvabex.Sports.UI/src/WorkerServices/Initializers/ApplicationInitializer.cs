@@ -13,8 +13,7 @@ namespace Jalvabex.Sports.UI.WorkerServices.Initializers
         {
             // Global setup runs first so exception handling is set up on top of it; it is awaited
             // so the token, client and user are ready before the first page loads.
-            var inittor = new GlobalInitializer();
-            await inittor.Init();
+            await new GlobalInitializer().Init();
 
             new ExceptionInitializer().Init();
         }

@@ -41,8 +41,7 @@ namespace Jalvabex.Sports.UI.ViewModels.NewsViewModels.Details
         {
             var dataFile =
                 await Windows.Storage.StorageFile.GetFileFromApplicationUriAsync(new Uri("ms-appx:///HTML/news_day.html"));
-            var content = await Windows.Storage.FileIO.ReadTextAsync(dataFile);
-            return content;
+            return await Windows.Storage.FileIO.ReadTextAsync(dataFile);
         }
 
         protected virtual async Task LoadNewsDetails()
@@ -120,8 +119,7 @@ namespace Jalvabex.Sports.UI.ViewModels.NewsViewModels.Details
         {
             if (news != null && news.Comment != null && news.Comment.CommentId!=string.Empty)
             {
-                string commentId = news.Comment.CommentId.Substring(news.Comment.CommentId.IndexOf(':') + 1);
-                return commentId;
+                return news.Comment.CommentId.Substring(news.Comment.CommentId.IndexOf(':') + 1);
             }
             else
             {

@@ -91,8 +91,7 @@ namespace Jalvabex.Sports.UI.ViewModels.NewsViewModels.Details
         {
             if (news != null && news.Comment != null && news.Comment.CommentId != string.Empty)
             {
-                string commentId = news.Comment.CommentId.Substring(news.Comment.CommentId.IndexOf(':') + 1);
-                return commentId;
+                return news.Comment.CommentId.Substring(news.Comment.CommentId.IndexOf(':') + 1);
             }
             else
             {

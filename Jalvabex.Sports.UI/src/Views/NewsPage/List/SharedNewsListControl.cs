@@ -88,14 +88,13 @@ namespace Jalvabex.Sports.UI.Views.NewsPage.List
             if (LoadMore != null)
             {
                 var itemList = await LoadMore();
-                IList<NewsListItem> itemListWithAd = itemList;
                 // When a handler is attached and returns null, this throws, but having no handler
                 // at all just loads nothing.
-                if (itemListWithAd == null)
+                if (itemList == null)
                 {
                     throw new ArgumentException("数据参数错误");
                 }
-                vm.LoadNewsData(itemListWithAd);
+                vm.LoadNewsData(itemList);
             }
         }
 
