@@ -39,10 +39,10 @@ namespace Jalvabex.Sports.UI.ViewModels.Match
         /// </summary>
         public async Task Load()
         {
-            var temp = await NormalWarning.DoBusyWork(() => { return LoadData(); });
+            var events = await NormalWarning.DoBusyWork(() => { return LoadData(); });
             // Events are appended, never cleared first, so calling Load again adds the same feed a
             // second time. A null result from the busy call would throw here.
-            foreach (var item in temp)
+            foreach (var item in events)
             {
                 MatchEventList.Add(item);
             }

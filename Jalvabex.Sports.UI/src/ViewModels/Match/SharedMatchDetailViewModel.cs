@@ -98,8 +98,8 @@ namespace Jalvabex.Sports.UI.ViewModels.Match
 
         public void Share()
         {
-            var workHelper = new ShareHelper();
-            workHelper.Share(MatchShareService.CreateMatchShareService(MatchViewModel.CurrentMatch));
+            var shareHelper = new ShareHelper();
+            shareHelper.Share(MatchShareService.CreateMatchShareService(MatchViewModel.CurrentMatch));
         }
     }
 }

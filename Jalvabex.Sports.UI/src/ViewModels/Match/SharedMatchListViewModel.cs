@@ -88,7 +88,7 @@ namespace Jalvabex.Sports.UI.ViewModels.Match
         /// Only the first match with this id is updated; an unknown id leaves every match
         /// untouched.
         /// </summary>
-        public void UpdateMatchSubscribeStatus(string matchId, bool flag)
+        public void UpdateMatchSubscribeStatus(string matchId, bool isSubscribe)
         {
 
             foreach (var matchGroupModel in MatchLoader.MatchGroupList)
@@ -97,7 +97,7 @@ namespace Jalvabex.Sports.UI.ViewModels.Match
                 {
                     if (match.Id != matchId)
                         continue;
-                    match.IsSubscribe = flag;
+                    match.IsSubscribe = isSubscribe;
                     return;
                 }
             }

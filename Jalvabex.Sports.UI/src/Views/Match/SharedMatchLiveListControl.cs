@@ -57,8 +57,8 @@ namespace Jalvabex.Sports.UI.Views.Match
         {
             // The tapped element's DataContext is taken as the entry; a tap outside an item gives
             // a null model to NavigateTo.
-            var framworkElement = e.OriginalSource as FrameworkElement;
-            var matchLiveModel = framworkElement.DataContext as MatchLiveModel;
+            var frameworkElement = e.OriginalSource as FrameworkElement;
+            var matchLiveModel = frameworkElement.DataContext as MatchLiveModel;
             Vm.NavigateTo(matchLiveModel);
         }
 

@@ -28,8 +28,8 @@ namespace Jalvabex.Sports.UI.Views.MatchEvent
             // was opened from.
             if (e.NavigationMode == Windows.UI.Xaml.Navigation.NavigationMode.New)
             {
-                var r = Window.Current.Content as Frame;
-                r.BackStack.RemoveAt(r.BackStackDepth - 1);
+                var rootFrame = Window.Current.Content as Frame;
+                rootFrame.BackStack.RemoveAt(rootFrame.BackStackDepth - 1);
             }
 
             // On Back the cached control keeps its event, so the parameter is only read on other

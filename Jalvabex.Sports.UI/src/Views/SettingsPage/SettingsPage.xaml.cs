@@ -58,8 +58,8 @@ namespace Jalvabex.Sports.UI.Views.SettingsPage
         private void ClearPanel_Tapped(object sender, TappedRoutedEventArgs e)
         {
             // Clearing runs synchronously on the UI thread before the notice is shown.
-            CacheCleaner cc = new CacheCleaner();
-            cc.Clear();
+            CacheCleaner cacheCleaner = new CacheCleaner();
+            cacheCleaner.Clear();
             NormalWarning.ShowNegligible("清理完毕");
         }
 

@@ -64,12 +64,12 @@ namespace Jalvabex.Sports.UI.Views.SettingsPage
                 {
                     handler = prevValue;
 
-                    var value2 = (Action) Delegate.Combine(handler, value);
+                    var updated = (Action) Delegate.Combine(handler, value);
 
                     // CompareExchange only stores the combined delegate if hideFlyout still equals
                     // the value it was built from.
                     prevValue = System.Threading.Interlocked.CompareExchange(ref hideFlyout,
-                        value2, handler);
+                        updated, handler);
                 } while (prevValue != handler);
             }
             remove
@@ -80,10 +80,10 @@ namespace Jalvabex.Sports.UI.Views.SettingsPage
                 {
                     handler = prevValue;
 
-                    var value2 = (Action) Delegate.Remove(handler, value);
+                    var updated = (Action) Delegate.Remove(handler, value);
 
                     prevValue = System.Threading.Interlocked.CompareExchange(ref hideFlyout,
-                        value2, handler);
+                        updated, handler);
                 } while (prevValue != handler);
             }
         }

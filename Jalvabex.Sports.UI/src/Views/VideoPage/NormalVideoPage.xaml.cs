@@ -42,8 +42,8 @@ namespace Jalvabex.Sports.UI.Views.VideoPage
             {
                 return;
             }
-            var vURL = (string) e.Parameter;
-            picSwiping.Play(vURL);
+            var videoUrl = (string) e.Parameter;
+            picSwiping.Play(videoUrl);
         }
 
         protected override void OnNavigatedFrom(NavigationEventArgs e)

@@ -60,7 +60,7 @@ namespace Jalvabex.Sports.UI.WorkerServices.MatchDataTableStyle
                         }
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     continue;
                 }
@@ -72,11 +72,11 @@ namespace Jalvabex.Sports.UI.WorkerServices.MatchDataTableStyle
         /// Returns the first cell style provider that accepts the exact runtime type of the data
         /// provider, or null when none does.
         /// </summary>
-        protected BaseCellStyleProvider GetCellsStyleByCurrentDataProviders(BaseDataProvider t)
+        protected BaseCellStyleProvider GetCellsStyleByCurrentDataProviders(BaseDataProvider dataProvider)
         {
             foreach (BaseCellStyleProvider styleProvider in cellStyleProviders)
             {
-                if (styleProvider.CanHandleDataProvider(t.GetType()))
+                if (styleProvider.CanHandleDataProvider(dataProvider.GetType()))
                 {
                     return styleProvider;
                 }
@@ -86,11 +86,11 @@ namespace Jalvabex.Sports.UI.WorkerServices.MatchDataTableStyle
         /// <summary>
         /// Same first-match rule as for cell styles; null when no layout provider accepts the type.
         /// </summary>
-        protected BaseLayoutStyleProvider GetLayoutStyleByCurrentDataProviders(BaseDataProvider t)
+        protected BaseLayoutStyleProvider GetLayoutStyleByCurrentDataProviders(BaseDataProvider dataProvider)
         {
             foreach (BaseLayoutStyleProvider styleProvider in layoutStyleProviders)
             {
-                if (styleProvider.CanHandleDataProvider(t.GetType()))
+                if (styleProvider.CanHandleDataProvider(dataProvider.GetType()))
                 {
                     return styleProvider;
                 }

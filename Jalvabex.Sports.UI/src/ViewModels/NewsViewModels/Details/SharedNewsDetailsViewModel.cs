@@ -133,13 +133,13 @@ namespace Jalvabex.Sports.UI.ViewModels.NewsViewModels.Details
         /// </summary>
         public string GetCommentType()
         {
-            var nType = news.Column[0];
-            if (nType.Contains("足坛"))
+            var column = news.Column[0];
+            if (column.Contains("足坛"))
                 return "football";
-            if (nType.Contains("篮球"))
+            if (column.Contains("篮球"))
                 return "basketball";
 
-            return nType;
+            return column;
         }
 
         /// <summary>

@@ -60,7 +60,7 @@ namespace Jalvabex.Sports.UI.Views.Match.List
         }
 
 
-        public async void ControlChangedTo(Windows.UI.Xaml.Controls.Page mainPage, Jalvabex.Sports.UI.ViewModels.Main.PivotChangeMode changeModel)
+        public async void ControlChangedTo(Windows.UI.Xaml.Controls.Page mainPage, Jalvabex.Sports.UI.ViewModels.Main.PivotChangeMode mode)
         {
             SetAppBar(mainPage);
         }
@@ -93,23 +93,23 @@ namespace Jalvabex.Sports.UI.Views.Match.List
                 }                            
             };
 
-            var addGroupBtn = new AppBarButton {
+            var eventsBtn = new AppBarButton {
                 Icon = new BitmapIcon
                 {
                     UriSource = new Uri("ms-appx:///Assets/Images/AppBar/home_all_icon.png")
                 },
                 Label = "赛事",
             };
-            addGroupBtn.Click += (s, e) => { NavigationHelper.Navigate(typeof(EventListPage)); };
+            eventsBtn.Click += (s, e) => { NavigationHelper.Navigate(typeof(EventListPage)); };
 
-            var removeGroupBtn = new AppBarButton {
+            var refreshBtn = new AppBarButton {
                 Icon = new BitmapIcon
                 {
                     UriSource = new Uri("ms-appx:///Assets/Images/AppBar/home_refresh_icon.png")
                 },
                 Label = "刷新",
             };
-            removeGroupBtn.Click += async  (s, e) => { await Refresh(); };
+            refreshBtn.Click += async  (s, e) => { await Refresh(); };
 
 
             // Has no icon, so it goes into SecondaryCommands, which show text only.
@@ -121,8 +121,8 @@ namespace Jalvabex.Sports.UI.Views.Match.List
             settingBtn.Click += (s, e) => { NavigationHelper.Navigate(typeof(SettingsPage.SettingsPage)); };
 
             commandBar.PrimaryCommands.Add(selectMatchBtn);
-            commandBar.PrimaryCommands.Add(addGroupBtn);
-            commandBar.PrimaryCommands.Add(removeGroupBtn);
+            commandBar.PrimaryCommands.Add(eventsBtn);
+            commandBar.PrimaryCommands.Add(refreshBtn);
          
             commandBar.SecondaryCommands.Add(settingBtn);
 

@@ -65,8 +65,8 @@ namespace Jalvabex.Sports.UI.Views.Match.List
                 return;
             }
 
-            var framworkElement = e.OriginalSource as FrameworkElement;
-            var matchInfoModel = framworkElement.DataContext as MatchInfoModel;
+            var frameworkElement = e.OriginalSource as FrameworkElement;
+            var matchInfoModel = frameworkElement.DataContext as MatchInfoModel;
             // Taps whose source has no MatchInfoModel context do nothing.
             if (matchInfoModel == null)
             {
@@ -203,8 +203,8 @@ namespace Jalvabex.Sports.UI.Views.Match.List
 
         private async void gridButton_Tapped(object sender, TappedRoutedEventArgs e)
         {
-            var framworkElement = e.OriginalSource as FrameworkElement;
-            var matchInfoModel = framworkElement.DataContext as MatchInfoModel;
+            var frameworkElement = e.OriginalSource as FrameworkElement;
+            var matchInfoModel = frameworkElement.DataContext as MatchInfoModel;
             if (matchInfoModel == null)
             {
                 return;

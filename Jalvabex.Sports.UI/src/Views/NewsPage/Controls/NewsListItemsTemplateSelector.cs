@@ -14,13 +14,13 @@ namespace Jalvabex.Sports.UI.Views.NewsPage.Controls
 
         protected override DataTemplate SelectTemplateCore(object item, DependencyObject container)
         {
-            NewsListItem c = item as NewsListItem;
+            NewsListItem newsItem = item as NewsListItem;
             // Anything that is not a news item falls back to the base selector.
-            if (c == null)
+            if (newsItem == null)
                 return base.SelectTemplateCore(item, container);
             // A null or empty banner list uses the normal card, and any banner at all gives the
             // slideshow.
-            if ((c.BannerSource == null) || (c.BannerSource.Count <= 0))
+            if ((newsItem.BannerSource == null) || (newsItem.BannerSource.Count <= 0))
                 return Normal;
             return ImagesSlide;
         }

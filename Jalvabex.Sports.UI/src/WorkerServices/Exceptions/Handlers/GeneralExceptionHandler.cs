@@ -17,9 +17,9 @@ namespace Jalvabex.Sports.UI.WorkerServices.Exceptions.Handlers
         string GetLogIndex()
         {
             // Seconds since midnight followed by a running counter, e.g. 3600 and 1 give "36001".
-            string v = (Int32)(DateTime.Now.TimeOfDay.TotalSeconds) + logIndex.ToString();
+            string index = (Int32)(DateTime.Now.TimeOfDay.TotalSeconds) + logIndex.ToString();
             logIndex++;
-            return v;
+            return index;
         }
 
         public async void Handle(Exception e)
