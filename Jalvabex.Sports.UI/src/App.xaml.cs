@@ -41,7 +41,7 @@ namespace Jalvabex.Sports.UI
             {
                 // Already running: the main page is not navigated to again, so the toast's match
                 // is opened here.
-                new NotificationNavigator().NoticationNavigation();
+                new NotificationNavigator().NotificationNavigation();
             }
             Window.Current.Activate();
         }

@@ -66,7 +66,7 @@ namespace Jalvabex.Sports.UI
 
             //MainPage导航后的初始化
             new MainPageNavigatedToInitializer().Init(this);
-            new NotificationNavigator().NoticationNavigation();
+            new NotificationNavigator().NotificationNavigation();
         }
 
         protected override void OnNavigatedFrom(NavigationEventArgs e)

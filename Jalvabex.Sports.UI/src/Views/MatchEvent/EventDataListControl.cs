@@ -29,7 +29,7 @@ namespace Jalvabex.Sports.UI.Views.MatchEvent
 
         public async Task RefreshEventData()
         {
-            await newWorkHolder.Catch(RefreshEventDataWithBusyWork);
+            await networkHolder.Catch(RefreshEventDataWithBusyWork);
         }
 
         private async Task RefreshEventDataWithBusyWork()

@@ -27,13 +27,13 @@ namespace Jalvabex.Sports.UI.Views.VideoPage
             // The previous rotation preference is saved so leaving the page can restore it.
             entryOrientation = DisplayInformation.AutoRotationPreferences;
             DisplayInformation.AutoRotationPreferences = DisplayOrientations.Landscape;
-            Temp(e);
+            PlayAfterDelay(e);
             #region 代码分析器bug
 #pragma warning disable 4014
             #endregion
         }
 
-        private async void Temp(NavigationEventArgs e)
+        private async void PlayAfterDelay(NavigationEventArgs e)
         {
             // Playback starts 4 seconds after arrival, unless the page has been left by then; the
             // parameter must be the video URL string.

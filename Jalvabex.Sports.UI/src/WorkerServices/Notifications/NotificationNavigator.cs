@@ -12,7 +12,7 @@ namespace Jalvabex.Sports.UI.WorkerServices.Notifications
     /// </summary>
     class NotificationNavigator
     {
-        public void  NoticationNavigation()
+        public void NotificationNavigation()
         {
             // Nothing to do when no launch payload is pending.
             if (string.IsNullOrEmpty(NotificationInstance.Instance.Launch))

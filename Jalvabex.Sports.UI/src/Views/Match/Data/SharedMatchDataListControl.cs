@@ -22,7 +22,7 @@ namespace Jalvabex.Sports.UI.Views.Match.Data
         protected SharedMatchDataListViewModel vm = new SharedMatchDataListViewModel();
         protected StackPanel sp;
         protected MatchInfoModel currentMatch;
-        protected NetworkHolder newWorkHolder;
+        protected NetworkHolder networkHolder;
         protected EmptyHolder emptyHolder;
         protected MatchTypeServices typeServices = new MatchTypeServices();
         protected override void OnApplyTemplate()
@@ -30,7 +30,7 @@ namespace Jalvabex.Sports.UI.Views.Match.Data
             // Template parts are cast with "as", so a template lacking one leaves the field null
             // and the refresh methods will throw on it.
             sp = GetTemplateChild("sp") as StackPanel;
-            newWorkHolder = GetTemplateChild("networkHolder") as NetworkHolder;
+            networkHolder = GetTemplateChild("networkHolder") as NetworkHolder;
             emptyHolder = GetTemplateChild("emptyHolder") as EmptyHolder;
         }
 
@@ -49,7 +49,7 @@ namespace Jalvabex.Sports.UI.Views.Match.Data
         public async Task Refresh()
         {
             //first check network
-            await newWorkHolder.Catch(RefreshWithBusyWork);
+            await networkHolder.Catch(RefreshWithBusyWork);
         }
 
         private async Task RefreshWithBusyWork()

@@ -24,7 +24,7 @@ namespace Jalvabex.Sports.UI.Views.Match.Detail
         /// Handed to the view model as its close action, so the live list's view model is disposed
         /// when the detail closes. The live list must have been fetched from the template by then.
         /// </summary>
-        private void gc()
+        private void DisposeLiveList()
         {
             this.liveListCtrl.Vm.DisposeVm();
         }
@@ -61,7 +61,7 @@ namespace Jalvabex.Sports.UI.Views.Match.Detail
 
             await this.VM.LoadVotes();
 
-            this.VM.CloseAction = gc;
+            this.VM.CloseAction = DisposeLiveList;
         }
 
         public SharedMatchDetailControl()
@@ -148,7 +148,7 @@ namespace Jalvabex.Sports.UI.Views.Match.Detail
         /// Refreshes only the tab on screen. The selected pivot item's Tag picks the list: "0"
         /// data, "1" video, "2" news, "3" live. Any other tag does nothing.
         /// </summary>
-        public void Reflesh()
+        public void Refresh()
         {
             var tag = (this.pivot.SelectedItem as PivotItem).Tag.ToString();
             switch (tag)

@@ -92,7 +92,7 @@ namespace Jalvabex.Sports.UI.Views.Match.Detail
 
         private void appbarRefleshClick(object sender, RoutedEventArgs e)
         {
-            matchDetailCtrl.Reflesh();
+            matchDetailCtrl.Refresh();
         }
 
         private void appbarShareClick(object sender, RoutedEventArgs e)
