@@ -80,7 +80,7 @@ namespace Jalvabex.Sports.UI.ViewModels.Match
         //投票
         public async Task VoteTeam(TeamEnum team)
         {
-            if (team == TeamEnum.Team0)
+            if (team == TeamEnum.host)
                 MatchViewModel.CurrentMatch.TeamOneVote += 1;
             else
             {
@@ -90,8 +90,8 @@ namespace Jalvabex.Sports.UI.ViewModels.Match
             //NBA 的team0 
             if (MatchViewModel.CurrentMatch.LeagueType == "NBA")
             {
-                // Any value other than Team0 maps to Team0 here, and Team0 maps to Team1.
-                team = team == TeamEnum.Team0 ? TeamEnum.Team1 : TeamEnum.Team0;
+                // Any value other than host maps to host here, and host maps to visit.
+                team = team == TeamEnum.host ? TeamEnum.visit : TeamEnum.host;
             }
             await voteServices.VoteTeam(MatchViewModel.CurrentMatch.Id, team);
         }

@@ -79,7 +79,7 @@ namespace Jalvabex.Sports.UI.Views.Match.Data
 
         protected void CreateFootballTimeline(MatchInfoModel matchInfoModel, MatchDataTypeEnum matchType)
         {
-            if (matchType == MatchDataTypeEnum.Football)
+            if (matchType == MatchDataTypeEnum.FOOTBALL)
             {
                 var ctrl = new FootballTimelineControl();
                 ctrl.CurrentModel = matchInfoModel;

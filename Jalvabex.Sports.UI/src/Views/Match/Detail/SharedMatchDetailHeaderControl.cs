@@ -113,12 +113,12 @@ namespace Jalvabex.Sports.UI.Views.Match.Detail
 
         private async void imgTeamTwoVote_Tapped(object sender, TappedRoutedEventArgs e)
         {
-            await this.vm.VoteTeam(TeamEnum.two);
+            await this.vm.VoteTeam(TeamEnum.visit);
         }
 
         private async void imgTeamOneVote_Tapped(object sender, TappedRoutedEventArgs e)
         {
-            await this.vm.VoteTeam(TeamEnum.one);
+            await this.vm.VoteTeam(TeamEnum.host);
         }
 
         /// <summary>
