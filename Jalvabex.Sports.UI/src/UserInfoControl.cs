@@ -5,7 +5,6 @@ using Jalvabex.Sports.Domain.Login;
 using Jalvabex.Sports.Server.Common.RequestModel;
 using Jalvabex.Sports.UI.Views.SettingsPage;
 using Windows.UI.Xaml;
-using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Media;
 using Windows.UI.Xaml.Media.Imaging;
 
