@@ -4,7 +4,7 @@ using Jalvabex.Sports.Domain.Team;
 namespace Jalvabex.Sports.UI.ViewModels.Team
 {
     /// <summary>
-    /// 分享<see cref="Views.TeamPage.TeamDetailPage"/>的数据视图
+    /// 分享<see cref="Views.Team.Detail.TeamDetailPage"/>的数据视图
     /// </summary>
     public class SharedTeamDetailViewModel : BaseViewModel
     {
@@ -13,11 +13,11 @@ namespace Jalvabex.Sports.UI.ViewModels.Team
         /// Each property raises a change notification when set, so a page bound to this model picks
         /// up a replaced team or loader.
         /// </summary>
-        private Domain.Team.TeamDetailModel teamModel;
+        private TeamDetailModel teamModel;
         /// <summary>
         /// 团队模型
         /// </summary>
-        public Domain.Team.TeamDetailModel Team
+        public TeamDetailModel Team
         {
             get { return teamModel; }
             set
@@ -28,7 +28,7 @@ namespace Jalvabex.Sports.UI.ViewModels.Team
         }
 
 
-        private Domain.Services.Match.Loader.BaseNewsLoader newsLoader;
+        private BaseNewsLoader newsLoader;
         /// <summary>
         /// 新闻加载器
         /// </summary>
@@ -46,7 +46,7 @@ namespace Jalvabex.Sports.UI.ViewModels.Team
         /// The fixture loader is held separately from the news loader so both lists can be supplied
         /// independently.
         /// </summary>
-        private Domain.Services.Match.Loader.AbstractMatchListLoader matchLoader;
+        private AbstractMatchListLoader matchLoader;
         /// <summary>
         /// 球队赛程加载器
         /// </summary>
