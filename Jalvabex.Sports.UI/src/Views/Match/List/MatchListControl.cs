@@ -60,7 +60,7 @@ namespace Jalvabex.Sports.UI.Views.Match.List
         }
 
 
-        public async void ControlChangedTo(Windows.UI.Xaml.Controls.Page mainPage, Jalvabex.Sports.UI.ViewModels.Main.PivotChangeMode mode)
+        public async void ControlChangedTo(Page mainPage, PivotChangeMode mode)
         {
             SetAppBar(mainPage);
         }
@@ -71,7 +71,7 @@ namespace Jalvabex.Sports.UI.Views.Match.List
         /// rebuilt and selectMatchBtn is replaced; the toggle starts on the label of the list not
         /// shown.
         /// </summary>
-        public void SetAppBar(Windows.UI.Xaml.Controls.Page mainPage)
+        public void SetAppBar(Page mainPage)
         {
             var commandBar = new CommandBar();
 
