@@ -12,13 +12,13 @@ namespace Jalvabex.Sports.UI.Views.Match.Data
     /// Builds a table from prebuilt cell Grids. TableLayout.Item1 is an optional StackPanel for the
     /// first column, and Item2 is the grid for the rest.
     /// </summary>
-    public class ShareDataTableControl : BaseControlWithLifeCycle
+    public class SharedDataTableControl : BaseControlWithLifeCycle
     {
         public bool isBinding = false;
         private ScrollViewer svRest;
         private Grid gridRest;
         private Grid fullGrid;
-        public ShareDataTableControl()
+        public SharedDataTableControl()
         {
         }
 
@@ -96,7 +96,7 @@ namespace Jalvabex.Sports.UI.Views.Match.Data
             }
         }
     }
-    public class DataTableControl:ShareDataTableControl
+    public class DataTableControl:SharedDataTableControl
     {
 
     }
