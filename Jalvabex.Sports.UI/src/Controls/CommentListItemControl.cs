@@ -70,10 +70,10 @@ namespace Jalvabex.Sports.UI.Controls
         /// <param name="e"></param>
         private void replyList_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var comment = (Domain.News.CommentModel.CommentItem) e.ClickedItem;
+            var reply = (Domain.News.CommentModel.CommentItem) e.ClickedItem;
             // Only the fold row (Index 3, IsMore) expands the thread, and only when at least four
             // replies are present.
-            if (this.comment.ReplyList.Count >= 4 && comment.Index == 3 && comment.IsMore)
+            if (this.comment.ReplyList.Count >= 4 && reply.Index == 3 && reply.IsMore)
             {
                 AddMoreReplyItems();
             }
