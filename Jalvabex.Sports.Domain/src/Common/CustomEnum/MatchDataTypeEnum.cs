@@ -8,7 +8,6 @@ namespace Jalvabex.Sports.Domain.Common.CustomEnum
         NBA,
         CBA,
         FOOTBALL,
-        Football = FOOTBALL,
         TENNIS,
         BILLIARD,
         VTBN,
